@@ -49,7 +49,7 @@ namespace MSXML2
         [DispId(0x5b2)]
         ISchemaStringCollection namespaces { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x5b2)] [return: MarshalAs(UnmanagedType.Interface)] get; }
         [DispId(0x5b7), ComAliasName("MSXML2.SCHEMAPROCESSCONTENTS")]
-        SCHEMAPROCESSCONTENTS processContents { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x5b7)] [return: ComAliasName("MSXML2.SCHEMAPROCESSCONTENTS")] get; }
+        _SCHEMAPROCESSCONTENTS processContents { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x5b7)] [return: ComAliasName("MSXML2.SCHEMAPROCESSCONTENTS")] get; }
     }
 
     [ComImport, TypeLibType((short) (TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)), Guid("50EA08BA-DD1B-4664-9A50-C2F40F4BD79A")]

@@ -243,7 +243,7 @@ namespace MSXML2
 		/// </summary>
 		[DispId(1472)]
 		[ComAliasName("MSXML2.SCHEMADERIVATIONMETHOD")]
-		SCHEMADERIVATIONMETHOD substitutionGroupExclusions
+		_SCHEMADERIVATIONMETHOD substitutionGroupExclusions
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(1472)]
@@ -253,7 +253,7 @@ namespace MSXML2
 
 		[DispId(1433)]
 		[ComAliasName("MSXML2.SCHEMADERIVATIONMETHOD")]
-		SCHEMADERIVATIONMETHOD disallowedSubstitutions
+		_SCHEMADERIVATIONMETHOD disallowedSubstitutions
 		{
 			[MethodImpl(MethodImplOptions.InternalCall)]
 			[DispId(1433)]
