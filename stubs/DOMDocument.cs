@@ -1,0 +1,157 @@
+// Stand-in for the parser's COM objects (there is no COM here): the DOM document, over a
+// System.Xml XmlDocument, to which it hands the work. A caller creates it once
+// (IXMLDOMDocument2 doc = new Stubs.DOMDocument();) and then uses only the MSXML2 interfaces.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
+using MSXML2;
+
+namespace Stubs
+{
+    public class DOMDocument : DOMNode, IXMLDOMDocument2, XMLDOMDocumentEvents_Event
+    {
+        // The documented properties with their defaults; the value's type is the property's type.
+        static readonly Dictionary<string, object> DefaultProperties = new()
+        {
+            ["SelectionLanguage"] = "XPath", ["SelectionNamespaces"] = "", ["ProhibitDTD"] = true, ["ResolveExternals"] = false,
+            ["ValidateOnParse"] = true, ["NewParser"] = false, ["ServerHTTPRequest"] = false, ["MaxXMLSize"] = 0,
+            ["MaxElementDepth"] = 256, ["AllowDocumentFunction"] = false, ["AllowXsltScript"] = false, ["UseInlineSchema"] = false,
+            ["MultipleErrorMessages"] = false, ["ForcedResync"] = true, ["NormalizeAttributeValues"] = false,
+            ["PopulateElementDefaultValues"] = false,
+        };
+
+        readonly Dictionary<string, object> properties = new(DefaultProperties);
+        int state = 4;
+
+        public DOMDocument() : base(new XmlDocument()) { Register(node, this); }
+
+        internal DOMDocument(XmlDocument document) : base(document) { }
+
+        internal XmlDocument Document => (XmlDocument)node;
+
+        /// <summary>The prefixes of the SelectionNamespaces property, for selectNodes and selectSingleNode.</summary>
+        internal XmlNamespaceManager Namespaces { get; private set; } = new XmlNamespaceManager(new NameTable());
+
+        public event XMLDOMDocumentEvents_ondataavailableEventHandler ondataavailable;
+        public event XMLDOMDocumentEvents_onreadystatechangeEventHandler onreadystatechange;
+
+        /// <summary>
+        /// The parser's readyState (the declarations in src/ do not hold it): 1 loading, 2 loaded,
+        /// 3 interactive, 4 completed. Loads are synchronous, so it is 4 outside load and loadXML.
+        /// </summary>
+        public int readyState
+        {
+            get => state;
+            private set { state = value; onreadystatechange?.Invoke(); }
+        }
+
+        public IXMLDOMDocumentType doctype => (IXMLDOMDocumentType)Wrap(Document.DocumentType);
+        public IXMLDOMImplementation implementation => new DOMImplementation();
+
+        public IXMLDOMElement createElement(string tagName) => (IXMLDOMElement)Wrap(HR.Run(() => Document.CreateElement(tagName)));
+        public IXMLDOMDocumentFragment createDocumentFragment() => (IXMLDOMDocumentFragment)Wrap(Document.CreateDocumentFragment());
+        public IXMLDOMText createTextNode(string data) => (IXMLDOMText)Wrap(Document.CreateTextNode(data));
+        public IXMLDOMComment createComment(string data) => (IXMLDOMComment)Wrap(Document.CreateComment(data));
+        public IXMLDOMCDATASection createCDATASection(string data) => (IXMLDOMCDATASection)Wrap(HR.Run(() => Document.CreateCDataSection(data)));
+
+        public IXMLDOMProcessingInstruction createProcessingInstruction(string target, string data) =>
+            (IXMLDOMProcessingInstruction)Wrap(HR.Run(() => Document.CreateProcessingInstruction(target, data)));
+
+        public IXMLDOMAttribute createAttribute(string name) => (IXMLDOMAttribute)Wrap(HR.Run(() => Document.CreateAttribute(name)));
+
+        public IXMLDOMEntityReference createEntityReference(string name) =>
+            (IXMLDOMEntityReference)Wrap(HR.Run(() => Document.CreateEntityReference(name)));
+
+        public IXMLDOMNodeList getElementsByTagName(string tagName) => new DOMNodeList(Document.GetElementsByTagName(tagName));
+
+        /// <summary>type is a DOMNodeType number or its nodeTypeString name; a document, document type,
+        /// entity or notation cannot be created.</summary>
+        public IXMLDOMNode createNode(object type, string name, string namespaceURI)
+        {
+            int kind = type is string typeName ? Array.IndexOf(TypeStrings, typeName) : HR.Run(() => Convert.ToInt32(type, Invariant));
+            if (kind is not (1 or 2 or 3 or 4 or 5 or 7 or 8 or 11)) throw HR.Fail("cannot create a node of type " + type, HR.E_INVALIDARG);
+            return Wrap(HR.Run(() => Document.CreateNode((XmlNodeType)kind, name, namespaceURI ?? "")));
+        }
+
+        public IXMLDOMNode nodeFromID(string idString) => Wrap(Document.GetElementById(idString));
+
+        /// <summary>xmlSource is a file path or a file URL.</summary>
+        public bool load(object xmlSource)
+        {
+            if (xmlSource is not string source) throw HR.Fail("load takes a file path or URL", HR.E_INVALIDARG);
+            string path = Uri.TryCreate(source, UriKind.Absolute, out var uri) && uri.IsFile ? uri.LocalPath : source;
+            return Load(settings => XmlReader.Create(new MemoryStream(File.ReadAllBytes(path)), settings, Path.GetFullPath(path)));
+        }
+
+        public bool loadXML(string bstrXML) => Load(settings => XmlReader.Create(new StringReader(bstrXML ?? ""), settings));
+
+        // Runs a load through the ready states; open reads the whole source and returns a reader over it.
+        // A source that cannot be read or parsed leaves the document empty, and load returns false.
+        bool Load(Func<XmlReaderSettings, XmlReader> open)
+        {
+            readyState = 1;
+            var settings = new XmlReaderSettings
+            {
+                DtdProcessing = (bool)properties["ProhibitDTD"] ? DtdProcessing.Prohibit : DtdProcessing.Parse,
+                XmlResolver = (bool)properties["ResolveExternals"] ? new XmlUrlResolver() : null,
+            };
+            XmlReader reader = null;
+            try { reader = open(settings); }
+            catch (Exception e) when (e is IOException or UnauthorizedAccessException or ArgumentException or NotSupportedException) { }
+            if (reader != null) ondataavailable?.Invoke();
+            readyState = 2;
+            readyState = 3;
+            bool loaded = false;
+            if (reader != null)
+                using (reader)
+                    try { Document.Load(reader); loaded = true; }
+                    catch (XmlException) { }
+            if (!loaded) Document.RemoveAll();
+            readyState = 4;
+            return loaded;
+        }
+
+        // Loads are synchronous, so there is never a load to stop.
+        public void abort() { }
+
+        /// <summary>destination is a file path or another document, which then holds a copy of this one.</summary>
+        public void save(object destination)
+        {
+            switch (destination)
+            {
+                case string path: HR.Run(() => Document.Save(path)); break;
+                case DOMDocument other: HR.Run(() => other.Document.LoadXml(Document.OuterXml)); break;
+                default: throw HR.Fail("save takes a file path or a document", HR.E_INVALIDARG);
+            }
+        }
+
+        public IXMLDOMParseError validate() => throw HR.Fail("validation is not held", HR.E_NOTIMPL);
+
+        public void setProperty(string name, object value)
+        {
+            if (name == null || !properties.TryGetValue(name, out var current)) throw HR.Fail("unknown property " + name);
+            object converted = HR.Run(() => Convert.ChangeType(value, current.GetType(), Invariant));
+            if (name == "SelectionLanguage" && (string)converted != "XPath") throw HR.Fail("only XPath is held as SelectionLanguage");
+            if (name == "SelectionNamespaces") Namespaces = ParseNamespaces((string)converted);
+            properties[name] = converted;
+        }
+
+        public object getProperty(string name) =>
+            name != null && properties.TryGetValue(name, out var value) ? value : throw HR.Fail("unknown property " + name);
+
+        // A list like xmlns:a='urn:a' xmlns:b='urn:b', read as the namespace declarations of an element.
+        static XmlNamespaceManager ParseNamespaces(string list)
+        {
+            var holder = new XmlDocument();
+            HR.Run(() => holder.LoadXml("<n " + list + "/>"));
+            var namespaces = new XmlNamespaceManager(new NameTable());
+            foreach (XmlAttribute declaration in holder.DocumentElement.Attributes)
+            {
+                if (declaration.Prefix != "xmlns") throw HR.Fail("SelectionNamespaces holds only xmlns:prefix declarations");
+                namespaces.AddNamespace(declaration.LocalName, declaration.Value);
+            }
+            return namespaces;
+        }
+    }
+}
