@@ -49,4 +49,13 @@ namespace Stubs
         public bool hasFeature(string feature, string version) =>
             feature?.ToUpperInvariant() is "XML" or "DOM" or "MS-DOM" && version is null or "1.0";
     }
+
+    /// <summary>The result of a validation: errorCode 0 when valid, otherwise the code and the reason.</summary>
+    public class DOMParseError : IXMLDOMParseError
+    {
+        internal DOMParseError(int errorCode, string reason) { this.errorCode = errorCode; this.reason = reason; }
+
+        public int errorCode { get; }
+        public string reason { get; }
+    }
 }

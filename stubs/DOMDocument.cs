@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using System.Xml.Schema;
 using MSXML2;
 
 namespace Stubs
@@ -126,7 +127,36 @@ namespace Stubs
             }
         }
 
-        public IXMLDOMParseError validate() => throw HR.Fail("validation is not held", HR.E_NOTIMPL);
+        /// <summary>The parser's schemas property (the declarations in src/ do not hold it): the schema cache that validate uses.</summary>
+        public IXMLDOMSchemaCollection schemas { get; set; }
+
+        /// <summary>
+        /// Checks the document against the schemas in schemas, or else its DTD. The stand-in reports
+        /// every fault under E_FAIL, with the first fault's message as the reason.
+        /// </summary>
+        public IXMLDOMParseError validate()
+        {
+            string fault = null;
+            void Record(object sender, ValidationEventArgs e) => fault ??= e.Message;
+            if (schemas != null)
+            {
+                Document.Schemas = (schemas as XMLSchemaCache ?? throw HR.Fail("not a schema cache of this parser", HR.E_INVALIDARG)).Set;
+                HR.Run(() => Document.Validate(Record));
+                if (fault == null && Document.DocumentElement?.SchemaInfo.Validity != XmlSchemaValidity.Valid)
+                    fault = "the document element has no declaration in the schemas";
+            }
+            else if (Document.DocumentType != null)
+            {
+                var settings = new XmlReaderSettings { DtdProcessing = DtdProcessing.Parse, ValidationType = ValidationType.DTD, XmlResolver = null };
+                settings.ValidationEventHandler += Record;
+                using var reader = XmlReader.Create(new StringReader(Document.OuterXml), settings);
+                HR.Run(() => { while (reader.Read()) { } });
+            }
+            else return new DOMParseError(NoGrammar, "the document has neither a DTD nor a schema");
+            return new DOMParseError(fault == null ? 0 : HR.E_FAIL, fault ?? "");
+        }
+
+        const int NoGrammar = unchecked((int)0xC00CE224);
 
         public void setProperty(string name, object value)
         {

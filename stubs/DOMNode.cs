@@ -30,7 +30,8 @@ namespace Stubs
             try { return call(); }
             catch (ArgumentException e) { throw Fail(e.Message, E_INVALIDARG); }
             catch (Exception e) when (e is InvalidOperationException or XmlException or FormatException or InvalidCastException
-                or OverflowException or System.Xml.XPath.XPathException or System.Xml.Xsl.XsltException or System.IO.IOException)
+                or OverflowException or System.Xml.XPath.XPathException or System.Xml.Xsl.XsltException or System.Xml.Schema.XmlSchemaException
+                or System.IO.IOException)
             { throw Fail(e.Message); }
         }
 
@@ -141,9 +142,10 @@ namespace Stubs
         public IXMLDOMNode selectSingleNode(string queryString) =>
             Wrap(HR.Run(() => node.SelectSingleNode(queryString, Owner.Namespaces)));
 
-        public string transformNode(IXMLDOMNode stylesheet) => throw HR.Fail("transforms are not held", HR.E_NOTIMPL);
+        public string transformNode(IXMLDOMNode stylesheet) => Transforms.Run(Transforms.Compile(stylesheet), node, null);
 
-        public void transformNodeToObject(IXMLDOMNode stylesheet, object outputObject) => throw HR.Fail("transforms are not held", HR.E_NOTIMPL);
+        public void transformNodeToObject(IXMLDOMNode stylesheet, object outputObject) =>
+            Transforms.Run(Transforms.Compile(stylesheet), node, outputObject ?? throw HR.Fail("no output object", HR.E_INVALIDARG));
 
         // Typed values: the data type names and how each reads its text and writes a value back.
         internal const string DataTypesNamespace = "urn:schemas-microsoft-com:datatypes";
