@@ -20,7 +20,6 @@ namespace Stubs
     {
         public const int E_FAIL = unchecked((int)0x80004005);
         public const int E_INVALIDARG = unchecked((int)0x80070057);
-        public const int E_NOTIMPL = unchecked((int)0x80004001);
         public const int E_PENDING = unchecked((int)0x8000000A);
 
         public static COMException Fail(string message, int hr = E_FAIL) => new COMException(message, hr);
