@@ -81,9 +81,13 @@ namespace Stubs
         public bool load(object xmlSource)
         {
             if (xmlSource is not string source) throw HR.Fail("load takes a file path or URL", HR.E_INVALIDARG);
-            string path = Uri.TryCreate(source, UriKind.Absolute, out var uri) && uri.IsFile ? uri.LocalPath : source;
+            string path = FilePath(source);
             return Load(settings => XmlReader.Create(new MemoryStream(File.ReadAllBytes(path)), settings, Path.GetFullPath(path)));
         }
+
+        /// <summary>The local path of a file URL; any other source as it is.</summary>
+        internal static string FilePath(string source) =>
+            Uri.TryCreate(source, UriKind.Absolute, out var uri) && uri.IsFile ? uri.LocalPath : source;
 
         public bool loadXML(string bstrXML) => Load(settings => XmlReader.Create(new StringReader(bstrXML ?? ""), settings));
 

@@ -46,6 +46,9 @@ namespace Stubs
         static readonly ConditionalWeakTable<XmlNode, DOMNode> Wrappers = new();
         static int lastUniqueID;
         internal static readonly CultureInfo Invariant = CultureInfo.InvariantCulture;
+
+        /// <summary>Whether a VARIANT argument was left out: null, empty or missing.</summary>
+        internal static bool Omitted(object value) => value is null or DBNull or System.Reflection.Missing;
         internal static readonly string[] TypeStrings = { "", "element", "attribute", "text", "cdatasection", "entityreference",
             "entity", "processinginstruction", "comment", "document", "documenttype", "documentfragment", "notation" };
 
@@ -106,7 +109,7 @@ namespace Stubs
 
         public IXMLDOMNode insertBefore(IXMLDOMNode newChild, object refChild)
         {
-            XmlNode reference = refChild is null or DBNull or System.Reflection.Missing ? null : Unwrap(refChild);
+            XmlNode reference = Omitted(refChild) ? null : Unwrap(refChild);
             return Wrap(HR.Run(() => node.InsertBefore(Unwrap(newChild), reference)));
         }
 
@@ -280,7 +283,7 @@ namespace Stubs
             DateTime date = value is double oaDate ? DateTime.FromOADate(oaDate) : Convert.ToDateTime(value, Invariant);
             CultureInfo culture = locale switch
             {
-                null or DBNull or System.Reflection.Missing => CultureInfo.GetCultureInfo("en-US"),
+                _ when Omitted(locale) => CultureInfo.GetCultureInfo("en-US"),
                 string name => CultureInfo.GetCultureInfo(name),
                 _ => CultureInfo.GetCultureInfo(Convert.ToInt32(locale, Invariant)),
             };

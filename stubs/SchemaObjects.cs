@@ -34,15 +34,14 @@ namespace Stubs
             _ => new SchemaItem(item),
         };
 
-        internal XmlSchema Root
+        /// <summary>The nearest of from and its ancestors that is a T, or null.</summary>
+        internal static T Nearest<T>(XmlSchemaObject from) where T : XmlSchemaObject
         {
-            get
-            {
-                var parent = item;
-                while (parent != null && parent is not XmlSchema) parent = parent.Parent;
-                return (XmlSchema)parent;
-            }
+            while (from != null && from is not T) from = from.Parent;
+            return (T)from;
         }
+
+        internal XmlSchema Root => Nearest<XmlSchema>(item);
 
         XmlQualifiedName QualifiedName => item switch
         {
@@ -166,16 +165,7 @@ namespace Stubs
         public ISchemaType type => (ISchemaType)Wrap(Declaration.ElementSchemaType);
 
         /// <summary>The complex type holding a local element; null for a global one or a reference.</summary>
-        public ISchemaComplexType scope
-        {
-            get
-            {
-                if (isReference) return null;
-                var parent = item.Parent;
-                while (parent != null && parent is not XmlSchemaComplexType) parent = parent.Parent;
-                return (ISchemaComplexType)Wrap(parent);
-            }
-        }
+        public ISchemaComplexType scope => isReference ? null : (ISchemaComplexType)Wrap(Nearest<XmlSchemaComplexType>(item.Parent));
 
         public string defaultValue => Declaration.DefaultValue;
         public string fixedValue => Declaration.FixedValue;

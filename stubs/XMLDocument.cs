@@ -40,8 +40,7 @@ namespace Stubs
         /// </summary>
         public void load(string strURL)
         {
-            string path = Uri.TryCreate(strURL, UriKind.Absolute, out var uri) && uri.IsFile ? uri.LocalPath : strURL;
-            string text = HR.Run(() => File.ReadAllText(path));
+            string text = HR.Run(() => File.ReadAllText(DOMDocument.FilePath(strURL)));
             lastError = default;
             try { document.LoadXml(text); }
             catch (XmlException e)
@@ -160,10 +159,9 @@ namespace Stubs
 
         public object item(object var1, object var2)
         {
-            static bool Omitted(object value) => value is null or DBNull or System.Reflection.Missing;
             var named = var1 is string name ? nodes.Where(node => node.Name == name).ToList() : nodes;
             object index = var1 is string ? var2 : var1;
-            int at = Omitted(index) ? 0 : HR.Run(() => Convert.ToInt32(index, DOMNode.Invariant));
+            int at = DOMNode.Omitted(index) ? 0 : HR.Run(() => Convert.ToInt32(index, DOMNode.Invariant));
             return at >= 0 && at < named.Count ? XMLElement.Wrap(named[at]) : null;
         }
     }

@@ -27,16 +27,14 @@ namespace Stubs
         protected TimeSpan ConnectTimeout { get; set; } = Timeout.InfiniteTimeSpan;
         protected TimeSpan ExchangeTimeout { get; set; } = Timeout.InfiniteTimeSpan;
 
-        static bool Omitted(object value) => value is null or DBNull or System.Reflection.Missing;
-
         public void open(string bstrMethod, string bstrUrl, object varAsync, object bstrUser, object bstrPassword)
         {
             abort();
             url = HR.Run(() => new Uri(bstrUrl));
             method = bstrMethod;
-            async = Omitted(varAsync) ? AsyncByDefault : HR.Run(() => Convert.ToBoolean(varAsync, DOMNode.Invariant));
-            user = Omitted(bstrUser) ? null : bstrUser.ToString();
-            password = Omitted(bstrPassword) ? null : bstrPassword.ToString();
+            async = DOMNode.Omitted(varAsync) ? AsyncByDefault : HR.Run(() => Convert.ToBoolean(varAsync, DOMNode.Invariant));
+            user = DOMNode.Omitted(bstrUser) ? null : bstrUser.ToString();
+            password = DOMNode.Omitted(bstrPassword) ? null : bstrPassword.ToString();
         }
 
         public void setRequestHeader(string bstrHeader, string bstrValue)
@@ -53,7 +51,7 @@ namespace Stubs
             {
                 Content = varBody switch
                 {
-                    _ when Omitted(varBody) => null,
+                    _ when DOMNode.Omitted(varBody) => null,
                     string text => new StringContent(text),
                     byte[] bytes => new ByteArrayContent(bytes),
                     DOMNode node => new StringContent(node.xml),
@@ -121,7 +119,7 @@ namespace Stubs
         protected bool Wait(object seconds)
         {
             if (exchange == null) throw HR.Fail("no request was sent");
-            var limit = Omitted(seconds) ? Timeout.InfiniteTimeSpan : TimeSpan.FromSeconds(HR.Run(() => Convert.ToDouble(seconds, DOMNode.Invariant)));
+            var limit = DOMNode.Omitted(seconds) ? Timeout.InfiniteTimeSpan : TimeSpan.FromSeconds(HR.Run(() => Convert.ToDouble(seconds, DOMNode.Invariant)));
             return ((IAsyncResult)exchange).AsyncWaitHandle.WaitOne(limit < TimeSpan.Zero ? Timeout.InfiniteTimeSpan : limit);
         }
 
