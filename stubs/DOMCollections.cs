@@ -45,9 +45,9 @@ namespace Stubs
 
     public class DOMImplementation : IXMLDOMImplementation
     {
-        // The features are XML, DOM and MS-DOM in any case, at version 1.0 or with no version.
+        // The features are XML, DOM and MS-DOM in any case, at version 1.0 or with no version (null or "").
         public bool hasFeature(string feature, string version) =>
-            feature?.ToUpperInvariant() is "XML" or "DOM" or "MS-DOM" && version is null or "1.0";
+            feature?.ToUpperInvariant() is "XML" or "DOM" or "MS-DOM" && version is null or "" or "1.0";
     }
 
     /// <summary>The result of a validation: errorCode 0 when valid, otherwise the code and the reason.</summary>

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 using MSXML2;
@@ -12,14 +13,16 @@ namespace Stubs
 {
     public class DOMDocument : DOMNode, IXMLDOMDocument2, XMLDOMDocumentEvents_Event
     {
-        // The documented properties with their defaults; the value's type is the property's type.
+        // The documented properties with their defaults; the value's type is the property's type. NewParser,
+        // ServerHTTPRequest and ForcedResync change nothing that a caller of the stand-in sees. MultipleErrorMessages
+        // (whose errors the declarations give no way to read) and NormalizeAttributeValues (System.Xml always
+        // normalizes) are refused as unknown names, and AllowXsltScript only as false: no script runs here.
         static readonly Dictionary<string, object> DefaultProperties = new()
         {
             ["SelectionLanguage"] = "XPath", ["SelectionNamespaces"] = "", ["ProhibitDTD"] = true, ["ResolveExternals"] = false,
             ["ValidateOnParse"] = true, ["NewParser"] = false, ["ServerHTTPRequest"] = false, ["MaxXMLSize"] = 0,
             ["MaxElementDepth"] = 256, ["AllowDocumentFunction"] = false, ["AllowXsltScript"] = false, ["UseInlineSchema"] = false,
-            ["MultipleErrorMessages"] = false, ["ForcedResync"] = true, ["NormalizeAttributeValues"] = false,
-            ["PopulateElementDefaultValues"] = false,
+            ["ForcedResync"] = true, ["PopulateElementDefaultValues"] = false,
         };
 
         readonly Dictionary<string, object> properties = new(DefaultProperties);
@@ -50,19 +53,19 @@ namespace Stubs
         public IXMLDOMDocumentType doctype => (IXMLDOMDocumentType)Wrap(Document.DocumentType);
         public IXMLDOMImplementation implementation => new DOMImplementation();
 
-        public IXMLDOMElement createElement(string tagName) => (IXMLDOMElement)Wrap(HR.Run(() => Document.CreateElement(tagName)));
+        public IXMLDOMElement createElement(string tagName) => (IXMLDOMElement)Wrap(HR.Run(() => Document.CreateElement(HR.Name(tagName))));
         public IXMLDOMDocumentFragment createDocumentFragment() => (IXMLDOMDocumentFragment)Wrap(Document.CreateDocumentFragment());
         public IXMLDOMText createTextNode(string data) => (IXMLDOMText)Wrap(Document.CreateTextNode(data));
         public IXMLDOMComment createComment(string data) => (IXMLDOMComment)Wrap(Document.CreateComment(data));
         public IXMLDOMCDATASection createCDATASection(string data) => (IXMLDOMCDATASection)Wrap(HR.Run(() => Document.CreateCDataSection(data)));
 
         public IXMLDOMProcessingInstruction createProcessingInstruction(string target, string data) =>
-            (IXMLDOMProcessingInstruction)Wrap(HR.Run(() => Document.CreateProcessingInstruction(target, data)));
+            (IXMLDOMProcessingInstruction)Wrap(HR.Run(() => Document.CreateProcessingInstruction(HR.Name(target), data)));
 
-        public IXMLDOMAttribute createAttribute(string name) => (IXMLDOMAttribute)Wrap(HR.Run(() => Document.CreateAttribute(name)));
+        public IXMLDOMAttribute createAttribute(string name) => (IXMLDOMAttribute)Wrap(HR.Run(() => Document.CreateAttribute(HR.Name(name))));
 
         public IXMLDOMEntityReference createEntityReference(string name) =>
-            (IXMLDOMEntityReference)Wrap(HR.Run(() => Document.CreateEntityReference(name)));
+            (IXMLDOMEntityReference)Wrap(HR.Run(() => Document.CreateEntityReference(HR.Name(name))));
 
         public IXMLDOMNodeList getElementsByTagName(string tagName) => new DOMNodeList(Document.GetElementsByTagName(tagName));
 
@@ -92,7 +95,9 @@ namespace Stubs
         public bool loadXML(string bstrXML) => Load(settings => XmlReader.Create(new StringReader(bstrXML ?? ""), settings));
 
         // Runs a load through the ready states; open reads the whole source and returns a reader over it.
-        // A source that cannot be read or parsed leaves the document empty, and load returns false.
+        // A source that cannot be read or parsed, is larger (MaxXMLSize, in kilobytes) or deeper (MaxElementDepth)
+        // than allowed, or, with ValidateOnParse, breaks its DTD, its inline schema (UseInlineSchema) or the
+        // schemas, leaves the document empty, and load returns false. A limit of 0 is no limit.
         bool Load(Func<XmlReaderSettings, XmlReader> open)
         {
             readyState = 1;
@@ -100,10 +105,18 @@ namespace Stubs
             {
                 DtdProcessing = (bool)properties["ProhibitDTD"] ? DtdProcessing.Prohibit : DtdProcessing.Parse,
                 XmlResolver = (bool)properties["ResolveExternals"] ? new XmlUrlResolver() : null,
+                MaxCharactersInDocument = 1024L * (int)properties["MaxXMLSize"],
             };
+            if ((bool)properties["UseInlineSchema"])
+            {
+                settings.ValidationType = ValidationType.Schema;
+                settings.ValidationFlags |= XmlSchemaValidationFlags.ProcessInlineSchema;
+            }
+            bool validateOnParse = (bool)properties["ValidateOnParse"];
+            if (!validateOnParse) settings.ValidationEventHandler += delegate { };
             XmlReader reader = null;
             try { reader = open(settings); }
-            catch (Exception e) when (e is IOException or UnauthorizedAccessException or ArgumentException or NotSupportedException) { }
+            catch (Exception e) when (e is IOException or UnauthorizedAccessException or ArgumentException or NotSupportedException or XmlException) { }
             if (reader != null) ondataavailable?.Invoke();
             readyState = 2;
             readyState = 3;
@@ -111,7 +124,10 @@ namespace Stubs
             if (reader != null)
                 using (reader)
                     try { Document.Load(reader); loaded = true; }
-                    catch (XmlException) { }
+                    catch (Exception e) when (e is XmlException or XmlSchemaException) { }
+            int depth = (int)properties["MaxElementDepth"];
+            if (loaded && depth > 0 && Document.SelectSingleNode($"//*[count(ancestor::*) >= {depth}]") != null) loaded = false;
+            if (loaded && validateOnParse && (Document.DocumentType != null || schemas != null) && validate().errorCode != 0) loaded = false;
             if (!loaded) Document.RemoveAll();
             readyState = 4;
             return loaded;
@@ -136,7 +152,8 @@ namespace Stubs
 
         /// <summary>
         /// Checks the document against the schemas in schemas, or else its DTD. The stand-in reports
-        /// every fault under E_FAIL, with the first fault's message as the reason.
+        /// every fault under E_FAIL, with the first fault's message as the reason. The schemas' default
+        /// values fill empty elements only with PopulateElementDefaultValues.
         /// </summary>
         public IXMLDOMParseError validate()
         {
@@ -145,9 +162,16 @@ namespace Stubs
             if (schemas != null)
             {
                 Document.Schemas = (schemas as XMLSchemaCache ?? throw HR.Fail("not a schema cache of this parser", HR.E_INVALIDARG)).Set;
+                var empty = (bool)properties["PopulateElementDefaultValues"] ? new()
+                    : Document.SelectNodes("//*[not(node())]").Cast<XmlElement>().Select(element => (element, element.IsEmpty)).ToList();
                 HR.Run(() => Document.Validate(Record));
                 if (fault == null && Document.DocumentElement?.SchemaInfo.Validity != XmlSchemaValidity.Valid)
                     fault = "the document element has no declaration in the schemas";
+                foreach (var (element, wasEmpty) in empty.Where(entry => entry.element.HasChildNodes))
+                {
+                    element.IsEmpty = true;
+                    element.IsEmpty = wasEmpty;
+                }
             }
             else if (Document.DocumentType != null)
             {
@@ -167,6 +191,7 @@ namespace Stubs
             if (name == null || !properties.TryGetValue(name, out var current)) throw HR.Fail("unknown property " + name);
             object converted = HR.Run(() => Convert.ChangeType(value, current.GetType(), Invariant));
             if (name == "SelectionLanguage" && (string)converted != "XPath") throw HR.Fail("only XPath is held as SelectionLanguage");
+            if (name == "AllowXsltScript" && (bool)converted) throw HR.Fail("the stand-in runs no script in a stylesheet");
             if (name == "SelectionNamespaces") Namespaces = ParseNamespaces((string)converted);
             properties[name] = converted;
         }

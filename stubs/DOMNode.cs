@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Numerics;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -30,9 +31,13 @@ namespace Stubs
             catch (ArgumentException e) { throw Fail(e.Message, E_INVALIDARG); }
             catch (Exception e) when (e is InvalidOperationException or XmlException or FormatException or InvalidCastException
                 or OverflowException or System.Xml.XPath.XPathException or System.Xml.Xsl.XsltException or System.Xml.Schema.XmlSchemaException
-                or System.IO.IOException)
+                or System.IO.IOException or UnauthorizedAccessException)
             { throw Fail(e.Message); }
         }
+
+        /// <summary>The name when it is an XML name; otherwise the call fails with hr.</summary>
+        public static string Name(string name, int hr = E_FAIL) =>
+            name != null && XmlReader.IsName(name) ? name : throw Fail("not an XML name: " + name, hr);
 
         public static void Run(Action call) => Run(() => { call(); return 0; });
     }
@@ -131,9 +136,10 @@ namespace Stubs
         }
 
         public bool specified => node is not XmlAttribute attribute || attribute.Specified;
-        public IXMLDOMNode definition => null;
+        /// <summary>An entity reference's definition is its entity in the document type; nothing else here is described.</summary>
+        public IXMLDOMNode definition => Wrap(node is XmlEntityReference ? node.OwnerDocument.DocumentType?.Entities.GetNamedItem(node.Name) : null);
         public bool parsed => true;
-        public string xml => node.OuterXml;
+        public string xml => HR.Run(() => node.OuterXml);
         public string namespaceURI => node.NamespaceURI;
         public string prefix => node.Prefix;
         public string baseName => node.Name.StartsWith('#') ? "" : node.LocalName;
@@ -152,13 +158,22 @@ namespace Stubs
         // Typed values: the data type names and how each reads its text and writes a value back.
         internal const string DataTypesNamespace = "urn:schemas-microsoft-com:datatypes";
         static readonly (Func<string, object> read, Func<object, string> write) AsString = (text => text, value => Convert.ToString(value, Invariant));
-        static readonly (Func<string, object>, Func<object, string>) AsInt = (text => int.Parse(text, Invariant), value => Convert.ToInt32(value, Invariant).ToString(Invariant));
+        static readonly (Func<string, object>, Func<object, string>) AsInt = Number<int>();
         static readonly (Func<string, object>, Func<object, string>) AsDouble = (text => double.Parse(text, Invariant), value => Convert.ToDouble(value, Invariant).ToString("R", Invariant));
         static readonly Dictionary<string, (Func<string, object> read, Func<object, string> write)> DataTypes = new()
         {
             ["int"] = AsInt,
             ["i4"] = AsInt,
-            ["i8"] = (text => long.Parse(text, Invariant), value => Convert.ToInt64(value, Invariant).ToString(Invariant)),
+            ["i8"] = Number<long>(),
+            ["i1"] = Number<sbyte>(),
+            ["i2"] = Number<short>(),
+            ["ui1"] = Number<byte>(),
+            ["ui2"] = Number<ushort>(),
+            ["ui4"] = Number<uint>(),
+            ["ui8"] = Number<ulong>(),
+            ["fixed.14.4"] = (text => Fixed(decimal.Parse(text, Invariant)), value => Fixed(Convert.ToDecimal(value, Invariant)).ToString(Invariant)),
+            ["char"] = (text => char.Parse(text), value => Convert.ToChar(value, Invariant).ToString()),
+            ["uuid"] = (text => Guid.Parse(text), value => (value is Guid guid ? guid : Guid.Parse(Convert.ToString(value, Invariant))).ToString("D").ToUpperInvariant()),
             ["r8"] = AsDouble,
             ["float"] = AsDouble,
             ["number"] = AsDouble,
@@ -167,18 +182,37 @@ namespace Stubs
             ["date"] = (ReadDate, value => Convert.ToDateTime(value, Invariant).ToString("yyyy-MM-dd", Invariant)),
             ["dateTime"] = (ReadDate, value => Convert.ToDateTime(value, Invariant).ToString("yyyy-MM-ddTHH:mm:ss", Invariant)),
             ["time"] = (ReadDate, value => Convert.ToDateTime(value, Invariant).ToString("HH:mm:ss", Invariant)),
+            ["dateTime.tz"] = (ReadOffset, value => Offset(value).ToString("yyyy-MM-ddTHH:mm:sszzz", Invariant)),
+            ["time.tz"] = (ReadOffset, value => Offset(value).ToString("HH:mm:sszzz", Invariant)),
             ["bin.base64"] = (text => Convert.FromBase64String(text), value => Convert.ToBase64String((byte[])value)),
             ["bin.hex"] = (text => Convert.FromHexString(text), value => Convert.ToHexString((byte[])value).ToLowerInvariant()),
         };
 
         static DOMNode()
         {
-            foreach (var name in new[] { "string", "ui1", "ui2", "ui4", "ui8", "i1", "i2", "fixed.14.4", "char", "dateTime.tz", "time.tz", "uri",
-                "uuid", "id", "idref", "idrefs", "entity", "entities", "nmtoken", "nmtokens", "notation", "enumeration" })
+            foreach (var name in new[] { "string", "uri", "id", "idref", "idrefs", "entity", "entities", "nmtoken", "nmtokens", "notation", "enumeration" })
                 DataTypes[name] = AsString;
         }
 
         static object ReadDate(string text) => DateTime.Parse(text, Invariant);
+
+        // A date and time that keeps its offset from UTC.
+        static object ReadOffset(string text) => DateTimeOffset.Parse(text, Invariant);
+
+        static DateTimeOffset Offset(object value) => value switch
+        {
+            DateTimeOffset offset => offset,
+            DateTime date => date,
+            _ => DateTimeOffset.Parse(Convert.ToString(value, Invariant), Invariant),
+        };
+
+        // An integer type: its text read in the invariant form, a value out of its range refused.
+        static (Func<string, object>, Func<object, string>) Number<T>() where T : IBinaryInteger<T> =>
+            (text => T.Parse(text, Invariant), value => ((T)Convert.ChangeType(value, typeof(T), Invariant)).ToString(null, Invariant));
+
+        // fixed.14.4: at most 14 digits before the decimal point and 4 after it.
+        static decimal Fixed(decimal value) =>
+            decimal.Round(value, 4) == value && Math.Abs(value) < 100_000_000_000_000m ? value : throw new OverflowException(value + " does not fit fixed.14.4");
 
         /// <summary>The node's data type name, or null when untyped; only elements and attributes take one.</summary>
         internal virtual string DataType

@@ -16,7 +16,7 @@ namespace Stubs
 
         public object getAttribute(string name) => Element.GetAttributeNode(name)?.Value;
 
-        public void setAttribute(string name, object value) => HR.Run(() => Element.SetAttribute(name, Convert.ToString(value, Invariant)));
+        public void setAttribute(string name, object value) => HR.Run(() => Element.SetAttribute(HR.Name(name), Convert.ToString(value, Invariant)));
 
         public void removeAttribute(string name) => Element.RemoveAttribute(name);
 
@@ -31,8 +31,13 @@ namespace Stubs
             return (IXMLDOMAttribute)Wrap(replaced == attribute ? null : replaced);
         }
 
-        public IXMLDOMAttribute removeAttributeNode(IXMLDOMAttribute DOMAttribute) =>
-            (IXMLDOMAttribute)Wrap(HR.Run(() => Element.RemoveAttributeNode((XmlAttribute)Unwrap(DOMAttribute))));
+        /// <summary>Removes one of the element's own attributes; any other attribute is refused.</summary>
+        public IXMLDOMAttribute removeAttributeNode(IXMLDOMAttribute DOMAttribute)
+        {
+            var attribute = (XmlAttribute)Unwrap(DOMAttribute);
+            if (attribute.OwnerElement != Element) throw HR.Fail("the attribute is not one of this element's", HR.E_INVALIDARG);
+            return (IXMLDOMAttribute)Wrap(Element.RemoveAttributeNode(attribute));
+        }
 
         public IXMLDOMNodeList getElementsByTagName(string tagName) => new DOMNodeList(Element.GetElementsByTagName(tagName));
 

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Schema;
@@ -215,10 +216,13 @@ namespace Stubs
     {
         internal SchemaAttributeGroup(XmlSchemaObject item) : base(item) { }
 
-        XmlSchemaAttributeGroup Group => (XmlSchemaAttributeGroup)item;
+        // The compiled group's attribute uses and wildcard, with those of the groups it references; System.Xml
+        // keeps them in members that it does not make public.
+        object Compiled(string member) =>
+            typeof(XmlSchemaAttributeGroup).GetProperty(member, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
 
-        public ISchemaAny anyAttribute => (ISchemaAny)Wrap(Group.AnyAttribute);
-        public ISchemaItemCollection attributes => new SchemaItemCollection(Group.Attributes.OfType<XmlSchemaAttribute>());
+        public ISchemaAny anyAttribute => (ISchemaAny)Wrap((XmlSchemaAnyAttribute)Compiled("AttributeWildcard"));
+        public ISchemaItemCollection attributes => new SchemaItemCollection(((XmlSchemaObjectTable)Compiled("AttributeUses")).Values.Cast<XmlSchemaObject>());
     }
 
     public class SchemaNotation : SchemaItem, ISchemaNotation

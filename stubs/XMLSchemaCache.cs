@@ -21,9 +21,10 @@ namespace Stubs
         /// <summary>The compiled schemas, compiled now if a change has not been compiled yet.</summary>
         internal XmlSchemaSet Set => compiled ??= Compile();
 
+        // A schema document keeps the location that it was loaded from, so that its includes and imports resolve beside it.
         XmlSchemaSet Compile() => HR.Run(() =>
         {
-            var set = new XmlSchemaSet { XmlResolver = null };
+            var set = new XmlSchemaSet { XmlResolver = new XmlUrlResolver() };
             foreach (var entry in entries) set.Add(XmlSchema.Read(new XmlNodeReader(entry.schema), null));
             set.Compile();
             return set;

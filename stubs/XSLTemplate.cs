@@ -10,10 +10,15 @@ namespace Stubs
 {
     static class Transforms
     {
+        // Reads the files that document() names, where the stylesheet's document allows the function.
+        static readonly XmlResolver Documents = new XmlUrlResolver();
+
+        /// <summary>Compiles the stylesheet; document() works when its document's AllowDocumentFunction is true, script never.</summary>
         internal static XslCompiledTransform Compile(IXMLDOMNode stylesheet) => HR.Run(() =>
         {
+            var node = DOMNode.Unwrap(stylesheet);
             var transform = new XslCompiledTransform();
-            transform.Load(DOMNode.Unwrap(stylesheet), XsltSettings.Default, null);
+            transform.Load(node, new XsltSettings((bool)((DOMNode)stylesheet).Owner.getProperty("AllowDocumentFunction"), false), null);
             return transform;
         });
 
@@ -27,13 +32,13 @@ namespace Stubs
             {
                 case null:
                     var text = new StringWriter();
-                    using (var writer = XmlWriter.Create(text, transform.OutputSettings)) transform.Transform(input, null, writer);
+                    using (var writer = XmlWriter.Create(text, transform.OutputSettings)) transform.Transform(input, null, writer, Documents);
                     return text.ToString();
                 case DOMDocument document:
                     document.Document.LoadXml(Run(transform, input, null));
                     return null;
                 case Stream stream:
-                    transform.Transform(input, null, stream);
+                    using (var writer = XmlWriter.Create(stream, transform.OutputSettings)) transform.Transform(input, null, writer, Documents);
                     return null;
                 default:
                     throw HR.Fail("the output is neither a document nor a stream", HR.E_INVALIDARG);
@@ -42,7 +47,7 @@ namespace Stubs
     }
 
     /// <summary>A compiled stylesheet that hands out processors.</summary>
-    public class XSLTemplate : IXSLTemplate
+    public class XSLTemplate : IXSLTemplate, MSXML2.XSLTemplate, XSLTemplate26, XSLTemplate30
     {
         IXMLDOMNode source;
         XslCompiledTransform compiled;

@@ -12,10 +12,11 @@ public class DOMTests
 {
     internal const int E_FAIL = unchecked((int)0x80004005), E_INVALIDARG = unchecked((int)0x80070057);
 
-    internal static IXMLDOMDocument2 Load(string xml, bool allowDtd = false)
+    internal static IXMLDOMDocument2 Load(string xml, bool allowDtd = false, bool validateOnParse = true)
     {
         IXMLDOMDocument2 doc = new Stubs.DOMDocument();
         if (allowDtd) doc.setProperty("ProhibitDTD", false);
+        if (!validateOnParse) doc.setProperty("ValidateOnParse", false);
         Assert.True(doc.loadXML(xml));
         return doc;
     }
@@ -32,7 +33,36 @@ public class DOMTests
         Assert.Null(doc.selectSingleNode("/*"));
         Assert.False(doc.load(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml")));
 
-        doc = Load("<!DOCTYPE r [<!ELEMENT i ANY><!ATTLIST i id ID #IMPLIED>]><r><i id='x1'/><i/><j/></r>", allowDtd: true);
+        // ValidateOnParse refuses a document that breaks its DTD, its inline schema or the schemas.
+        var checkedDoc = new Stubs.DOMDocument();
+        IXMLDOMDocument2 caller = checkedDoc;
+        caller.setProperty("ProhibitDTD", false);
+        Assert.False(caller.loadXML("<!DOCTYPE r [<!ELEMENT r EMPTY>]><r><x/></r>"));
+        Assert.Null(caller.selectSingleNode("/*"));
+        const string inline = "<r><xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' targetNamespace='urn:i'><xs:element name='n' type='xs:int'/></xs:schema><i:n xmlns:i='urn:i'>x</i:n></r>";
+        Assert.True(caller.loadXML(inline));
+        caller.setProperty("UseInlineSchema", true);
+        Assert.False(caller.loadXML(inline));
+        checkedDoc.schemas = new Stubs.XMLSchemaCache();
+        checkedDoc.schemas.add("", Load("<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema'><xs:element name='n' type='xs:int'/></xs:schema>"));
+        Assert.False(caller.loadXML("<n>x</n>"));
+        Assert.True(caller.loadXML("<n>1</n>"));
+        caller.setProperty("ValidateOnParse", false);
+        Assert.True(caller.loadXML("<!DOCTYPE r [<!ELEMENT r EMPTY>]><r><x/></r>"));
+        Assert.True(caller.loadXML("<n>x</n>"));
+        Assert.True(caller.loadXML(inline));
+
+        // MaxElementDepth and MaxXMLSize (kilobytes) refuse a deeper or larger document; 0 is no limit.
+        caller.setProperty("MaxElementDepth", 2);
+        Assert.True(caller.loadXML("<a><b/></a>"));
+        Assert.False(caller.loadXML("<a><b><c/></b></a>"));
+        caller.setProperty("MaxElementDepth", 0);
+        Assert.True(caller.loadXML(string.Concat(Enumerable.Repeat("<a>", 300)) + string.Concat(Enumerable.Repeat("</a>", 300))));
+        caller.setProperty("MaxXMLSize", 1);
+        Assert.True(caller.loadXML("<a>" + new string('x', 1000) + "</a>"));
+        Assert.False(caller.loadXML("<a>" + new string('x', 1024) + "</a>"));
+
+        doc = Load("<!DOCTYPE r [<!ELEMENT r ANY><!ELEMENT i ANY><!ELEMENT j ANY><!ATTLIST i id ID #IMPLIED>]><r><i id='x1'/><i/><j/></r>", allowDtd: true);
         Assert.Equal(2, doc.getElementsByTagName("i").length);
         Assert.Equal(4, doc.getElementsByTagName("*").length);
         Assert.Same(doc.selectSingleNode("/r/i[1]"), doc.nodeFromID("x1"));
@@ -136,6 +166,7 @@ public class DOMTests
         Assert.Null(r.setAttributeNode(doc.createAttribute("d")));
         Assert.Same(replacement, r.removeAttributeNode(replacement));
         Assert.Null(r.getAttributeNode("a"));
+        Fails(E_INVALIDARG, () => r.removeAttributeNode(replacement));
 
         var map = r.attributes;
         Assert.Equal(2, map.length);
@@ -177,7 +208,7 @@ public class DOMTests
     [Fact]
     public void OtherNodeKindsAreReadAndUsed()
     {
-        var doc = Load("<?xml version='1.0'?><!DOCTYPE r [<!ENTITY e 'entity text'><!NOTATION n SYSTEM 'viewer.exe'>]><?job run fast?><r/>", allowDtd: true);
+        var doc = Load("<?xml version='1.0'?><!DOCTYPE r [<!ELEMENT r ANY><!ENTITY e 'entity text'><!NOTATION n SYSTEM 'viewer.exe'>]><?job run fast?><r/>", allowDtd: true);
         var pi = (IXMLDOMProcessingInstruction)doc.selectSingleNode("/processing-instruction('job')");
         Assert.Equal(("job", "run fast", "processinginstruction"), (pi.target, pi.data, pi.nodeTypeString));
         pi.data = "run slow";
@@ -194,6 +225,8 @@ public class DOMTests
         var reference = doc.createEntityReference("e");
         r.appendChild(reference);
         Assert.Equal(("e", "entity text"), (reference.nodeName, reference.text));
+        Assert.Same(type.entities.getNamedItem("e"), reference.definition);
+        Assert.Null(r.definition);
 
         var fragment = doc.createDocumentFragment();
         fragment.appendChild(doc.createElement("a"));
@@ -206,6 +239,7 @@ public class DOMTests
         var implementation = doc.implementation;
         Assert.True(implementation.hasFeature("ms-dom", "1.0"));
         Assert.True(implementation.hasFeature("XML", null));
+        Assert.True(implementation.hasFeature("DOM", ""));
         Assert.False(implementation.hasFeature("XML", "2.0"));
         Assert.False(implementation.hasFeature("HTML", "1.0"));
     }
@@ -235,8 +269,11 @@ public class DOMTests
         Assert.Equal(1, r.selectNodes("j").length);
         Assert.Null(r.selectSingleNode("none"));
 
-        doc.setProperty("MultipleErrorMessages", true);
-        Assert.Equal(true, doc.getProperty("MultipleErrorMessages"));
+        doc.setProperty("NewParser", true);
+        Assert.Equal(true, doc.getProperty("NewParser"));
+        Fails(E_FAIL, () => doc.setProperty("MultipleErrorMessages", true));
+        Fails(E_FAIL, () => doc.getProperty("NormalizeAttributeValues"));
+        Fails(E_FAIL, () => doc.setProperty("AllowXsltScript", true));
         Fails(E_FAIL, () => doc.setProperty("selectionlanguage", "XPath"));
         Fails(E_FAIL, () => doc.getProperty("Unknown"));
         Fails(E_FAIL, () => doc.setProperty("SelectionLanguage", "XSLPattern"));
@@ -249,7 +286,9 @@ public class DOMTests
     [Fact]
     public void TypedValuesFollowTheDataType()
     {
-        var doc = Load("<r><n>42</n><f>2.5</f><b>1</b><d>2024-05-06</d><x>414243</x><s>text</s><e/></r>");
+        var doc = Load("<r><n>42</n><f>2.5</f><b>1</b><d>2024-05-06</d><x>414243</x><s>text</s><e/><u1>200</u1><u2>65535</u2><u4>4000000000</u4>"
+            + "<u8>18000000000000000000</u8><i1>-128</i1><i2>12</i2><fx>3.1416</fx><c>x</c><g>0f8fad5b-d9cb-469f-a165-70867728950e</g>"
+            + "<dz>2024-05-06T07:08:09+02:00</dz><tz>07:08:09-05:00</tz><big>300</big></r>");
         var n = Element(doc, "/r/n");
         Assert.Null(n.get_dataType());
         Assert.Equal("42", n.nodeTypedValue);
@@ -265,6 +304,10 @@ public class DOMTests
         {
             ["f"] = ("r8", 2.5), ["b"] = ("boolean", true), ["d"] = ("date", new DateTime(2024, 5, 6)),
             ["x"] = ("bin.hex", new byte[] { 0x41, 0x42, 0x43 }), ["s"] = ("string", "text"), ["e"] = ("i8", null),
+            ["u1"] = ("ui1", (byte)200), ["u2"] = ("ui2", ushort.MaxValue), ["u4"] = ("ui4", 4000000000u), ["u8"] = ("ui8", 18000000000000000000ul),
+            ["i1"] = ("i1", sbyte.MinValue), ["i2"] = ("i2", (short)12), ["fx"] = ("fixed.14.4", 3.1416m), ["c"] = ("char", 'x'),
+            ["g"] = ("uuid", new Guid("0f8fad5b-d9cb-469f-a165-70867728950e")),
+            ["dz"] = ("dateTime.tz", new DateTimeOffset(2024, 5, 6, 7, 8, 9, TimeSpan.FromHours(2))),
         };
         foreach (var (name, (type, value)) in values)
         {
@@ -279,6 +322,18 @@ public class DOMTests
         x.set_dataType("bin.base64");
         x.nodeTypedValue = new byte[] { 1, 2, 3 };
         Assert.Equal("AQID", x.text);
+
+        // A value out of its type's range is refused, read or written; a time keeps its offset.
+        var big = Element(doc, "/r/big");
+        big.set_dataType("ui1");
+        Fails(E_FAIL, () => _ = big.nodeTypedValue);
+        var fx = Element(doc, "/r/fx");
+        Fails(E_FAIL, () => fx.nodeTypedValue = 1.23456m);
+        var tz = Element(doc, "/r/tz");
+        tz.set_dataType("time.tz");
+        Assert.Equal(TimeSpan.FromHours(-5), ((DateTimeOffset)tz.nodeTypedValue).Offset);
+        tz.nodeTypedValue = new DateTimeOffset(2024, 5, 6, 10, 11, 12, TimeSpan.FromHours(1));
+        Assert.Equal("10:11:12+01:00", tz.text);
 
         var attribute = doc.createAttribute("a");
         attribute.set_dataType("i4");
@@ -366,7 +421,13 @@ public class DOMTests
         Fails(E_FAIL, () => r.nodeValue = "x");
         Fails(E_INVALIDARG, () => doc.createNode(9, "d", null));
         Fails(E_INVALIDARG, () => doc.createNode("notation", "n", null));
-        Fails(E_FAIL, () => doc.createElement("not a name"));
+        Fails(E_FAIL, () => doc.createElement("9volt"));
+        Fails(E_FAIL, () => doc.createAttribute("9volt"));
+        Fails(E_FAIL, () => r.setAttribute("9volt", "v"));
+        Fails(E_FAIL, () => doc.createProcessingInstruction("bad target", "d"));
+        Fails(E_FAIL, () => doc.createEntityReference("9volt"));
+        Fails(E_FAIL, () => doc.save(Path.GetTempPath()));
+        Fails(E_INVALIDARG, () => _ = doc.createComment("a--b").xml);
 
         IXMLDOMDocument2 strict = new Stubs.DOMDocument();
         Assert.False(strict.loadXML("<!DOCTYPE r [<!ENTITY e 'x'>]><r/>"));

@@ -26,7 +26,8 @@ public class SchemaTests
   <xs:element name='base' type='xs:string' abstract='true' final='extension' block='restriction'/>
   <xs:element name='pairs'><xs:complexType><xs:group ref='pair'/></xs:complexType></xs:element>
   <xs:group name='pair'><xs:choice><xs:element ref='note'/><xs:element name='b' type='xs:int'/><xs:any namespace='##other' processContents='lax' minOccurs='0'/></xs:choice></xs:group>
-  <xs:attributeGroup name='common'><xs:attribute name='when' type='xs:date'/><xs:attribute name='by' type='xs:string'/><xs:anyAttribute namespace='urn:a urn:b' processContents='skip'/></xs:attributeGroup>
+  <xs:attributeGroup name='common'><xs:attribute name='when' type='xs:date'/><xs:attribute name='by' type='xs:string'/><xs:attributeGroup ref='audit'/></xs:attributeGroup>
+  <xs:attributeGroup name='audit'><xs:attribute name='checked' type='xs:boolean'/><xs:anyAttribute namespace='urn:a urn:b' processContents='skip'/></xs:attributeGroup>
   <xs:notation name='jpeg' public='image/jpeg' system='viewer.exe'/>
 </xs:schema>";
 
@@ -47,6 +48,15 @@ public class SchemaTests
         doc.schemas = Cache();
         Assert.Equal(0, doc.validate().errorCode);
 
+        // A schema's default fills an empty element only with PopulateElementDefaultValues.
+        var defaults = (Stubs.DOMDocument)Load("<order xmlns='urn:s'><line/><note/></order>");
+        defaults.schemas = doc.schemas;
+        Assert.Equal(0, defaults.validate().errorCode);
+        Assert.Equal("<line />", Element(defaults, "/*/*[1]").xml.Replace(" xmlns=\"urn:s\"", ""));
+        defaults.setProperty("PopulateElementDefaultValues", true);
+        defaults.validate();
+        Assert.Equal("none", Element(defaults, "/*/*[1]").text);
+
         var invalid = (Stubs.DOMDocument)Load("<order xmlns='urn:s' when='soon'><note/></order>");
         invalid.schemas = doc.schemas;
         var error = invalid.validate();
@@ -58,7 +68,7 @@ public class SchemaTests
 
         const string dtd = "<!DOCTYPE r [<!ELEMENT r (a)><!ELEMENT a EMPTY>]>";
         Assert.Equal(0, Load(dtd + "<r><a/></r>", allowDtd: true).validate().errorCode);
-        error = Load(dtd + "<r><b/></r>", allowDtd: true).validate();
+        error = Load(dtd + "<r><b/></r>", allowDtd: true, validateOnParse: false).validate();
         Assert.NotEqual(0, error.errorCode);
         Assert.Contains("'b'", error.reason);
     }
@@ -66,12 +76,17 @@ public class SchemaTests
     [Fact]
     public void SchemaCacheAddsFindsRemovesAndMerges()
     {
-        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xsd");
-        File.WriteAllText(path, OtherSchema("urn:file"));
+        // A schema added by path includes a second file beside it.
+        string folder = Directory.CreateTempSubdirectory().FullName, path = Path.Combine(folder, "main.xsd");
+        File.WriteAllText(path, OtherSchema("urn:file").Replace("<xs:element", "<xs:include schemaLocation='more.xsd'/><xs:element"));
+        File.WriteAllText(Path.Combine(folder, "more.xsd"), OtherSchema("urn:file").Replace("'e'", "'more'"));
         var cache = new Stubs.XMLSchemaCache();
         IXMLDOMSchemaCollection2 collection = cache;
         try { collection.add("urn:file", path); }
-        finally { File.Delete(path); }
+        finally { Directory.Delete(folder, true); }
+        var usesIncluded = (Stubs.DOMDocument)Load("<more xmlns='urn:file'/>");
+        usesIncluded.schemas = cache;
+        Assert.Equal(0, usesIncluded.validate().errorCode);
         var schemaDoc = Load(Schema);
         collection.add("urn:s", schemaDoc);
         Assert.Equal(2, collection.length);
@@ -173,8 +188,9 @@ public class SchemaTests
         Assert.Equal(new[] { "##other" }, any.namespaces.Cast<string>());
 
         var common = (ISchemaAttributeGroup)schema.attributeGroups[0];
-        Assert.Equal(("common", SOMITEMTYPE.SOMITEM_ATTRIBUTEGROUP, 2), (common.name, common.itemType, common.attributes.length));
+        Assert.Equal(("common", SOMITEMTYPE.SOMITEM_ATTRIBUTEGROUP, 3), (common.name, common.itemType, common.attributes.length));
         Assert.Equal(SOMITEMTYPE.SOMITEM_ATTRIBUTE, common.attributes.itemByName("when").itemType);
+        Assert.Equal("checked", common.attributes[2].name);
         Assert.Equal((SOMITEMTYPE.SOMITEM_ANYATTRIBUTE, _SCHEMAPROCESSCONTENTS.SCHEMAPROCESSCONTENTS_SKIP), (common.anyAttribute.itemType, common.anyAttribute.processContents));
         Assert.Equal(("urn:a", "urn:b", 2), (common.anyAttribute.namespaces[0], common.anyAttribute.namespaces[1], common.anyAttribute.namespaces.length));
 

@@ -29,6 +29,20 @@ public class TransformTests
         doc.transformNodeToObject(stylesheet, stream);
         Assert.Equal(Result, Encoding.UTF8.GetString(stream.ToArray()).TrimStart('\uFEFF'));
 
+        // document() reads a file beside the stylesheet only where the stylesheet's AllowDocumentFunction is true.
+        string folder = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(folder, "style.xsl"), Stylesheet.Replace("//i", "document(\"more.xml\")//i"));
+        File.WriteAllText(Path.Combine(folder, "more.xml"), "<r><i>c</i></r>");
+        IXMLDOMDocument2 reading = new Stubs.DOMDocument();
+        try
+        {
+            Assert.True(reading.load(Path.Combine(folder, "style.xsl")));
+            Fails(E_FAIL, () => doc.transformNode(reading));
+            reading.setProperty("AllowDocumentFunction", true);
+            Assert.Equal("<list><item>c</item></list>", doc.transformNode(reading));
+        }
+        finally { Directory.Delete(folder, true); }
+
         Fails(E_INVALIDARG, () => doc.transformNodeToObject(stylesheet, "not an output"));
         Fails(E_FAIL, () => doc.transformNode(Load("<not-a-stylesheet/>")));
     }
@@ -37,7 +51,7 @@ public class TransformTests
     public void TemplateProcessorsTransformTheirInput()
     {
         var template = new Stubs.XSLTemplate();
-        IXSLTemplate caller = template;
+        XSLTemplate30 caller = template;
         Fails(E_FAIL, () => caller.createProcessor());
         template.stylesheet = Load(Stylesheet);
 
