@@ -31,7 +31,7 @@ namespace Stubs
             catch (ArgumentException e) { throw Fail(e.Message, E_INVALIDARG); }
             catch (Exception e) when (e is InvalidOperationException or XmlException or FormatException or InvalidCastException
                 or OverflowException or System.Xml.XPath.XPathException or System.Xml.Xsl.XsltException or System.Xml.Schema.XmlSchemaException
-                or System.IO.IOException or UnauthorizedAccessException)
+                or System.IO.IOException or UnauthorizedAccessException or NotSupportedException)
             { throw Fail(e.Message); }
         }
 

@@ -13,7 +13,7 @@ namespace Stubs
     /// The current context is the whole stack; the local one is what was declared since the last
     /// push. "xml" is always declared. Indexes start at 0.
     /// </summary>
-    public class MXNamespaceManager : IVBMXNamespaceManager, IMXNamespaceManager
+    public class MXNamespaceManager : IVBMXNamespaceManager, IMXNamespaceManager, MSXML2.MXNamespaceManager
     {
         XmlNamespaceManager namespaces = new(new NameTable());
         int pushed;

@@ -11,24 +11,24 @@ using MSXML2;
 
 namespace Stubs
 {
-    public class XMLDocument : IXMLDocument2, IXMLError
+    public class XMLDocument : IXMLDocument2, IXMLError, MSXML2.XMLDocument
     {
         readonly XmlDocument document = new();
         _xml_error lastError;
 
         /// <summary>
         /// Creates an element, text, comment or processing instruction (var1 is the tag name or the
-        /// target); the stand-in creates no document, DTD or other element.
+        /// target, an XML name); the stand-in creates no document, DTD or other element.
         /// </summary>
         public IXMLElement2 createElement(object vType, object var1)
         {
             string name = var1 is string text ? text : null;
             XmlNode node = HR.Run(() => (XMLELEM_TYPE)Convert.ToInt32(vType, DOMNode.Invariant)) switch
             {
-                XMLELEM_TYPE.XMLELEMTYPE_ELEMENT => HR.Run(() => document.CreateElement(name)),
+                XMLELEM_TYPE.XMLELEMTYPE_ELEMENT => HR.Run(() => document.CreateElement(HR.Name(name, HR.E_INVALIDARG))),
                 XMLELEM_TYPE.XMLELEMTYPE_TEXT => document.CreateTextNode(""),
                 XMLELEM_TYPE.XMLELEMTYPE_COMMENT => document.CreateComment(""),
-                XMLELEM_TYPE.XMLELEMTYPE_PI => HR.Run(() => document.CreateProcessingInstruction(name, "")),
+                XMLELEM_TYPE.XMLELEMTYPE_PI => HR.Run(() => document.CreateProcessingInstruction(HR.Name(name, HR.E_INVALIDARG), "")),
                 var type => throw HR.Fail("the stand-in does not create elements of type " + type, HR.E_INVALIDARG),
             };
             return XMLElement.Wrap(node);
@@ -40,8 +40,8 @@ namespace Stubs
         /// </summary>
         public void load(string strURL)
         {
-            string text = HR.Run(() => File.ReadAllText(DOMDocument.FilePath(strURL)));
             lastError = default;
+            string text = HR.Run(() => File.ReadAllText(DOMDocument.FilePath(strURL)));
             try { document.LoadXml(text); }
             catch (XmlException e)
             {

@@ -5,13 +5,16 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using MSXML2;
 
 namespace Stubs
 {
-    public class XMLHTTP : IXMLHTTPRequest
+    public class XMLHTTP : IXMLHTTPRequest, MSXML2.XMLHTTP, XMLHTTP26, XMLHTTP30
     {
         readonly List<(string name, string value)> headers = new();
         string method, user, password;
@@ -27,19 +30,33 @@ namespace Stubs
         protected TimeSpan ConnectTimeout { get; set; } = Timeout.InfiniteTimeSpan;
         protected TimeSpan ExchangeTimeout { get; set; } = Timeout.InfiniteTimeSpan;
 
+        /// <summary>The method is an HTTP token and the URL an http or https one; anything else is refused.</summary>
         public void open(string bstrMethod, string bstrUrl, object varAsync, object bstrUser, object bstrPassword)
         {
             abort();
-            url = HR.Run(() => new Uri(bstrUrl));
+            if (!IsToken(bstrMethod) || bstrUrl == null) throw HR.Fail("the method is not an HTTP token, or there is no URL", HR.E_INVALIDARG);
+            var located = HR.Run(() => Locate(bstrUrl));
+            if (located.Scheme is not ("http" or "https")) throw HR.Fail("not an http or https URL: " + bstrUrl, HR.E_INVALIDARG);
+            url = located;
             method = bstrMethod;
             async = DOMNode.Omitted(varAsync) ? AsyncByDefault : HR.Run(() => Convert.ToBoolean(varAsync, DOMNode.Invariant));
             user = DOMNode.Omitted(bstrUser) ? null : bstrUser.ToString();
             password = DOMNode.Omitted(bstrPassword) ? null : bstrPassword.ToString();
         }
 
+        /// <summary>The URL that open sends the request to.</summary>
+        protected virtual Uri Locate(string url) => new Uri(url);
+
+        // An HTTP token: a method or a header name.
+        static bool IsToken(string text) =>
+            !string.IsNullOrEmpty(text) && text.All(c => char.IsAsciiLetterOrDigit(c) || "!#$%&'*+-.^_`|~".Contains(c));
+
+        /// <summary>The name is an HTTP token; the value holds no line break.</summary>
         public void setRequestHeader(string bstrHeader, string bstrValue)
         {
             if (url == null || exchange != null) throw HR.Fail("setRequestHeader goes between open and send");
+            if (!IsToken(bstrHeader) || bstrValue?.IndexOfAny(new[] { '\r', '\n' }) >= 0)
+                throw HR.Fail("the header name is not an HTTP token, or its value holds a line break", HR.E_INVALIDARG);
             headers.Add((bstrHeader, bstrValue));
         }
 
@@ -78,9 +95,13 @@ namespace Stubs
                 ConnectTimeout = ConnectTimeout,
                 Credentials = user == null ? null : new NetworkCredential(user, password),
             };
+            Configure(handler);
             using var client = new HttpClient(handler) { Timeout = Timeout.InfiniteTimeSpan };
             return await client.SendAsync(request, token).ConfigureAwait(false);
         }
+
+        /// <summary>Sets the connection's further options; XMLHTTP has none.</summary>
+        protected virtual void Configure(SocketsHttpHandler handler) { }
 
         // The response, waited for; E_FAIL before send or when the request failed.
         HttpResponseMessage Response()
@@ -129,8 +150,10 @@ namespace Stubs
             : url?.AbsoluteUri ?? throw HR.Fail("no request was opened");
     }
 
-    public class ServerXMLHTTP : XMLHTTP, IServerXMLHTTPRequest
+    public class ServerXMLHTTP : XMLHTTP, IServerXMLHTTPRequest, MSXML2.ServerXMLHTTP
     {
+        static ServerXMLHTTP() => Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+
         // The options with their defaults; the URL is read-only and comes from the request.
         readonly Dictionary<SERVERXMLHTTP_OPTION, object> options = new()
         {
@@ -169,7 +192,52 @@ namespace Stubs
         {
             if (option == SERVERXMLHTTP_OPTION.SXH_OPTION_URL) throw HR.Fail("the URL option is read-only");
             if (!options.TryGetValue(option, out var current)) throw HR.Fail("unknown option " + option, HR.E_INVALIDARG);
-            options[option] = HR.Run(() => Convert.ChangeType(value, current.GetType(), DOMNode.Invariant));
+            object converted = HR.Run(() => Convert.ChangeType(value, current.GetType(), DOMNode.Invariant));
+            if (option == SERVERXMLHTTP_OPTION.SXH_OPTION_URL_CODEPAGE) HR.Run(() => Encoding.GetEncoding((int)converted));
+            options[option] = converted;
+        }
+
+        /// <summary>
+        /// The URL with each character that a URL cannot hold as it is (above all the non-ASCII ones) written as
+        /// the URL_CODEPAGE bytes that encode it, each as %XX; each '%' is sent as %25 when ESCAPE_PERCENT_IN_URL
+        /// is true, and otherwise left as it is, so that an existing %XX escape goes out unchanged.
+        /// </summary>
+        protected override Uri Locate(string url)
+        {
+            var encoding = Encoding.GetEncoding((int)options[SERVERXMLHTTP_OPTION.SXH_OPTION_URL_CODEPAGE]);
+            bool escapePercent = (bool)options[SERVERXMLHTTP_OPTION.SXH_OPTION_ESCAPE_PERCENT_IN_URL];
+            string escaped = string.Concat(url.EnumerateRunes().Select(rune =>
+                rune.Value is > ' ' and < 0x7F && !"\"<>\\^`{|}".Contains((char)rune.Value) && !(rune.Value == '%' && escapePercent)
+                    ? rune.ToString()
+                    : string.Concat(encoding.GetBytes(rune.ToString()).Select(b => $"%{b:X2}"))));
+            return new Uri(escaped, new UriCreationOptions { DangerousDisablePathAndQueryCanonicalization = true });
+        }
+
+        /// <summary>
+        /// Lets the server's certificate through the errors that IGNORE_SERVER_SSL_CERT_ERROR_FLAGS names (0x100 an
+        /// unknown authority, 0x200 a wrong usage, 0x1000 a wrong name, 0x2000 a date out of range), and presents
+        /// the certificate of the current user's personal store whose subject SELECT_CLIENT_SSL_CERT names.
+        /// </summary>
+        protected override void Configure(SocketsHttpHandler handler)
+        {
+            int ignored = (int)options[SERVERXMLHTTP_OPTION.SXH_OPTION_IGNORE_SERVER_SSL_CERT_ERROR_FLAGS];
+            handler.SslOptions.RemoteCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                !errors.HasFlag(SslPolicyErrors.RemoteCertificateNotAvailable)
+                && (!errors.HasFlag(SslPolicyErrors.RemoteCertificateNameMismatch) || (ignored & 0x1000) != 0)
+                && (!errors.HasFlag(SslPolicyErrors.RemoteCertificateChainErrors) || chain.ChainStatus.All(status => (ignored & status.Status switch
+                {
+                    X509ChainStatusFlags.UntrustedRoot or X509ChainStatusFlags.PartialChain => 0x100,
+                    X509ChainStatusFlags.NotValidForUsage => 0x200,
+                    X509ChainStatusFlags.NotTimeValid => 0x2000,
+                    _ => 0,
+                }) != 0));
+            string subject = (string)options[SERVERXMLHTTP_OPTION.SXH_OPTION_SELECT_CLIENT_SSL_CERT];
+            if (subject.Length == 0) return;
+            using var store = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadOnly);
+            var found = store.Certificates.Find(X509FindType.FindBySubjectName, subject, false);
+            if (found.Count == 0) throw HR.Fail("no certificate of the current user's personal store has the subject " + subject);
+            handler.SslOptions.ClientCertificates = new X509CertificateCollection { found[0] };
         }
     }
 }

@@ -13,7 +13,7 @@ public class ElementModelTests
     [Fact]
     public void ElementsAreCreatedEditedAndWalked()
     {
-        IXMLDocument2 doc = new Stubs.XMLDocument();
+        XMLDocument doc = new Stubs.XMLDocument();
         var root = doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_ELEMENT, "root");
         var text = doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_TEXT);
         var comment = doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_COMMENT);
@@ -22,6 +22,9 @@ public class ElementModelTests
         Assert.Equal(("root", null, "target"), (root.tagName, text.tagName, pi.tagName));
         foreach (var type in new[] { XMLELEM_TYPE.XMLELEMTYPE_DOCUMENT, XMLELEM_TYPE.XMLELEMTYPE_DTD, XMLELEM_TYPE.XMLELEMTYPE_OTHER })
             Fails(E_INVALIDARG, () => doc.createElement(type, "x"));
+        Fails(E_INVALIDARG, () => doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_ELEMENT));
+        Fails(E_INVALIDARG, () => doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_ELEMENT, "9lives"));
+        Fails(E_INVALIDARG, () => doc.createElement(XMLELEM_TYPE.XMLELEMTYPE_PI, "bad target"));
 
         text.text = "hello";
         comment.text = "note";
@@ -79,6 +82,11 @@ public class ElementModelTests
             errors.GetErrorInfo(ref info);
             Assert.Equal((2u, 8u, "  <a></b>", 9u, "b"), (info._nLine, info._ich, info._pchBuf, info._cchBuf, info._pszFound));
             Assert.Contains("'a'", info._pszExpected);
+
+            // A file that cannot be read leaves no earlier parse error behind.
+            Assert.Throws<COMException>(() => doc.load(path + ".missing"));
+            errors.GetErrorInfo(ref info);
+            Assert.Equal(default, info);
 
             File.WriteAllText(path, "<r><a/></r>");
             doc.load(path);

@@ -11,7 +11,7 @@ public class NamespaceManagerTests
     [Fact]
     public void ContextsDeclareAndLookUpPrefixes()
     {
-        IVBMXNamespaceManager manager = new Stubs.MXNamespaceManager();
+        MXNamespaceManager manager = new Stubs.MXNamespaceManager();
         Assert.Equal(new[] { "xml" }, Prefixes(manager.getDeclaredPrefixes()));
         manager.declarePrefix("a", "urn:a");
         Assert.Equal("urn:a", manager.getURI("a"));
