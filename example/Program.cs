@@ -16,7 +16,14 @@ if (!doc.load(args[0]))
     Console.Error.WriteLine($"{args[0]} does not parse");
     return 1;
 }
-foreach (IXMLDOMNode node in doc.selectNodes(args[1]))
+IXMLDOMNodeList nodes;
+try { nodes = doc.selectNodes(args[1]); }
+catch (System.Runtime.InteropServices.COMException e)
+{
+    Console.Error.WriteLine($"{args[1]} does not select nodes: {e.Message}");
+    return 1;
+}
+foreach (IXMLDOMNode node in nodes)
 {
     var runtime = (IXTLRuntime)node;
     Console.WriteLine($"{runtime.nodeName}: {runtime.text}");

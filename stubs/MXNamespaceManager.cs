@@ -117,7 +117,7 @@ namespace Stubs
 
         internal NamespacePrefixes(List<string> prefixes) { this.prefixes = prefixes; }
 
-        public string this[int index] => index >= 0 && index < prefixes.Count ? prefixes[index] : null;
+        public string this[int index] => index >= 0 && index < prefixes.Count ? prefixes[index] : throw HR.Fail("no prefix at index " + index);
         public int length => prefixes.Count;
     }
 }

@@ -114,14 +114,16 @@ namespace Stubs
                 var written = owner.CreateElement("xs", "annotation", XmlSchema.Namespace);
                 foreach (var entry in annotation.Items)
                 {
-                    var (kind, markup) = entry switch
+                    var (kind, markup, source, language) = entry switch
                     {
-                        XmlSchemaDocumentation documentation => ("documentation", documentation.Markup),
-                        XmlSchemaAppInfo appInfo => ("appinfo", appInfo.Markup),
-                        _ => (null, null),
+                        XmlSchemaDocumentation documentation => ("documentation", documentation.Markup, documentation.Source, documentation.Language),
+                        XmlSchemaAppInfo appInfo => ("appinfo", appInfo.Markup, appInfo.Source, null),
+                        _ => (null, null, null, null),
                     };
                     if (kind == null) continue;
-                    var child = written.AppendChild(owner.CreateElement("xs", kind, XmlSchema.Namespace));
+                    var child = (XmlElement)written.AppendChild(owner.CreateElement("xs", kind, XmlSchema.Namespace));
+                    if (source != null) child.SetAttribute("source", source);
+                    if (language != null) child.SetAttributeNode(owner.CreateAttribute("xml", "lang", "http://www.w3.org/XML/1998/namespace")).Value = language;
                     foreach (var markupNode in markup ?? Array.Empty<XmlNode>()) child.AppendChild(owner.ImportNode(markupNode, true));
                 }
                 parent.AppendChild(written);
@@ -250,7 +252,7 @@ namespace Stubs
 
         internal SchemaItemCollection(IEnumerable<XmlSchemaObject> items) { this.items = items.Select(i => (ISchemaItem)SchemaItem.Wrap(i)).ToList(); }
 
-        public ISchemaItem this[int index] => index >= 0 && index < items.Count ? items[index] : null;
+        public ISchemaItem this[int index] => index >= 0 && index < items.Count ? items[index] : throw HR.Fail("no item at index " + index);
         public ISchemaItem itemByName(string name) => items.Find(i => i.name == name);
         public ISchemaItem itemByQName(string name, string namespaceURI) => items.Find(i => i.name == name && i.namespaceURI == namespaceURI);
         public int length => items.Count;
@@ -263,7 +265,7 @@ namespace Stubs
 
         internal SchemaStringCollection(string[] strings) { this.strings = strings; }
 
-        public string this[int index] => index >= 0 && index < strings.Length ? strings[index] : null;
+        public string this[int index] => index >= 0 && index < strings.Length ? strings[index] : throw HR.Fail("no string at index " + index);
         public int length => strings.Length;
         public IEnumerator GetEnumerator() => strings.GetEnumerator();
     }

@@ -90,7 +90,7 @@ namespace Stubs
             set
             {
                 if (node is not XmlElement old) throw HR.Fail("only an element is renamed");
-                var renamed = HR.Run(() => old.OwnerDocument.CreateElement(value));
+                var renamed = HR.Run(() => old.OwnerDocument.CreateElement(HR.Name(value, HR.E_INVALIDARG)));
                 while (old.Attributes.Count > 0) renamed.Attributes.Append(old.Attributes[0]);
                 while (old.FirstChild != null) renamed.AppendChild(old.FirstChild);
                 old.ParentNode?.ReplaceChild(renamed, old);

@@ -90,7 +90,7 @@ namespace Stubs
 
         public int length => entries.Count;
 
-        public string this[int index] => index >= 0 && index < entries.Count ? entries[index].ns : null;
+        public string this[int index] => index >= 0 && index < entries.Count ? entries[index].ns : throw HR.Fail("no schema at index " + index, HR.E_INVALIDARG);
 
         public void addCollection(IXMLDOMSchemaCollection otherCollection)
         {

@@ -62,6 +62,8 @@ public class ElementModelTests
 
         root.tagName = "top";
         Assert.Equal("top", root.tagName);
+        Fails(E_INVALIDARG, () => root.tagName = "2x");
+        Assert.Equal(("top", "list"), (root.tagName, root.getAttribute("kind")));
         Assert.Same(root, first.parent);
         Assert.Equal("list", root.getAttribute("kind"));
         Fails(E_FAIL, () => text.tagName = "renamed");

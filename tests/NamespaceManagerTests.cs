@@ -25,7 +25,7 @@ public class NamespaceManagerTests
         Assert.Equal(new[] { "xml", "a", "b", "c" }, Prefixes(manager.getDeclaredPrefixes()));
         Assert.Equal(new[] { "b", "c" }, Prefixes(manager.getPrefixes("urn:b")));
         Assert.Empty(Prefixes(manager.getPrefixes("urn:a")));
-        Assert.Null(manager.getDeclaredPrefixes()[4]);
+        Fails(E_FAIL, () => _ = manager.getDeclaredPrefixes()[4]);
         manager.popContext();
         Assert.Equal("urn:a", manager.getURI("a"));
         Assert.Null(manager.getURI("b"));

@@ -11,7 +11,7 @@ public class SchemaTests
 {
     const string Schema = @"<xs:schema xmlns:xs='http://www.w3.org/2001/XMLSchema' targetNamespace='urn:s' xmlns='urn:s' xmlns:x='urn:x' elementFormDefault='qualified'>
   <xs:element name='order' id='o1' x:owner='sales'>
-    <xs:annotation><xs:documentation>An order.</xs:documentation></xs:annotation>
+    <xs:annotation><xs:documentation source='guide.html' xml:lang='en'>An order.</xs:documentation><xs:appinfo source='app.cfg'/></xs:annotation>
     <xs:complexType>
       <xs:sequence>
         <xs:element name='line' type='xs:string' minOccurs='0' maxOccurs='unbounded' default='none'/>
@@ -90,7 +90,9 @@ public class SchemaTests
         var schemaDoc = Load(Schema);
         collection.add("urn:s", schemaDoc);
         Assert.Equal(2, collection.length);
-        Assert.Equal(("urn:file", "urn:s", null), (collection[0], collection[1], collection[2]));
+        Assert.Equal(("urn:file", "urn:s"), (collection[0], collection[1]));
+        Fails(E_INVALIDARG, () => _ = collection[2]);
+        Fails(E_INVALIDARG, () => _ = collection[-1]);
         Assert.Equal(new[] { "urn:file", "urn:s" }, collection.Cast<string>());
         Assert.Same(schemaDoc, collection.get("urn:s"));
         Assert.Equal("urn:file", ((IXMLDOMAttribute)collection.get("urn:file").selectSingleNode("/*/@targetNamespace")).value);
@@ -148,6 +150,7 @@ public class SchemaTests
         var order = (ISchemaElement)elements[0];
         Assert.Same(order, elements.itemByQName("order", "urn:s"));
         Assert.Null(elements.itemByQName("order", "urn:other"));
+        Fails(E_FAIL, () => _ = elements[5]);
         Assert.Equal(("order", "urn:s", "o1", SOMITEMTYPE.SOMITEM_ELEMENT), (order.name, order.namespaceURI, order.id, order.itemType));
         Assert.Equal((1, 1), ((int)order.minOccurs, (int)order.maxOccurs));
         Assert.Same(schema, order.schema);
@@ -163,6 +166,8 @@ public class SchemaTests
         IXMLDOMDocument2 annotations = new Stubs.DOMDocument();
         Assert.True(order.writeAnnotation(annotations));
         Assert.Equal("An order.", Element(annotations, "/annotations/*[local-name()='annotation']").text);
+        Assert.Equal(("guide.html", "en", "app.cfg"), (Element(annotations, "//*[local-name()='documentation']").getAttribute("source"),
+            Element(annotations, "//*[local-name()='documentation']").getAttribute("xml:lang"), Element(annotations, "//*[local-name()='appinfo']").getAttribute("source")));
         Assert.False(elements.itemByName("note").writeAnnotation(annotations));
 
         var note = (ISchemaElement)elements.itemByName("note");
@@ -193,6 +198,7 @@ public class SchemaTests
         Assert.Equal("checked", common.attributes[2].name);
         Assert.Equal((SOMITEMTYPE.SOMITEM_ANYATTRIBUTE, _SCHEMAPROCESSCONTENTS.SCHEMAPROCESSCONTENTS_SKIP), (common.anyAttribute.itemType, common.anyAttribute.processContents));
         Assert.Equal(("urn:a", "urn:b", 2), (common.anyAttribute.namespaces[0], common.anyAttribute.namespaces[1], common.anyAttribute.namespaces.length));
+        Fails(E_FAIL, () => _ = common.anyAttribute.namespaces[2]);
 
         var jpeg = (ISchemaNotation)schema.notations.itemByName("jpeg");
         Assert.Equal((SOMITEMTYPE.SOMITEM_NOTATION, "viewer.exe", "image/jpeg"), (jpeg.itemType, jpeg.systemIdentifier, jpeg.publicIdentifier));
