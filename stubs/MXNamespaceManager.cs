@@ -91,16 +91,13 @@ namespace Stubs
             length = text.Length;
         }
 
-        static string At(IList<string> list, int index) =>
-            index >= 0 && index < list.Count ? list[index] : throw HR.Fail("no prefix at index " + index);
-
         public void getDeclaredPrefix(int nIndex, ref ushort pwchPrefix, ref int pcchPrefix) =>
-            Write(At(InScope.Keys.ToList(), nIndex), ref pwchPrefix, ref pcchPrefix);
+            Write(getDeclaredPrefixes()[nIndex], ref pwchPrefix, ref pcchPrefix);
 
         public void getPrefix(string pwszNamespaceURI, int nIndex, ref ushort pwchPrefix, ref int pcchPrefix)
         {
             if (string.IsNullOrEmpty(pwszNamespaceURI)) throw HR.Fail("no namespace URI", HR.E_INVALIDARG);
-            Write(At(((NamespacePrefixes)getPrefixes(pwszNamespaceURI)).prefixes, nIndex), ref pwchPrefix, ref pcchPrefix);
+            Write(getPrefixes(pwszNamespaceURI)[nIndex], ref pwchPrefix, ref pcchPrefix);
         }
 
         /// <summary>With no node, the current context answers; an undeclared prefix gives the empty text.</summary>
@@ -113,7 +110,7 @@ namespace Stubs
 
     public class NamespacePrefixes : IMXNamespacePrefixes
     {
-        internal readonly List<string> prefixes;
+        readonly List<string> prefixes;
 
         internal NamespacePrefixes(List<string> prefixes) { this.prefixes = prefixes; }
 

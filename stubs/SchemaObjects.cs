@@ -123,7 +123,7 @@ namespace Stubs
                     if (kind == null) continue;
                     var child = (XmlElement)written.AppendChild(owner.CreateElement("xs", kind, XmlSchema.Namespace));
                     if (source != null) child.SetAttribute("source", source);
-                    if (language != null) child.SetAttributeNode(owner.CreateAttribute("xml", "lang", "http://www.w3.org/XML/1998/namespace")).Value = language;
+                    if (language != null) child.SetAttribute("xml:lang", language);
                     foreach (var markupNode in markup ?? Array.Empty<XmlNode>()) child.AppendChild(owner.ImportNode(markupNode, true));
                 }
                 parent.AppendChild(written);
