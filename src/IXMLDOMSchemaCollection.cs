@@ -23,6 +23,11 @@ namespace MSXML2
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(5)]
         void remove([In, MarshalAs(UnmanagedType.BStr)] string namespaceURI);
+        [DispId(6)]
+        int length { [MethodImpl(MethodImplOptions.InternalCall), DispId(6)] get; }
+        [IndexerName("namespaceURI")]
+        [DispId(0)]
+        string this[[In] int index] { [MethodImpl(MethodImplOptions.InternalCall), DispId(0)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(8)]
         void addCollection([In, MarshalAs(UnmanagedType.Interface)] IXMLDOMSchemaCollection otherCollection);

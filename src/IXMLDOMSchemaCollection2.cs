@@ -1,6 +1,6 @@
 /*
- * Extends the schema collection with a count, positional access to namespace URIs, explicit and
- * on-load validation, and lookups that return schema objects rather than DOM nodes. The base
+ * Extends the schema collection with explicit and on-load validation, and lookups that return
+ * schema objects rather than DOM nodes. The base
  * members are repeated because the runtime does not carry inherited members into a derived COM
  * interface's table. Every member must therefore stay in the order given, since that order fixes
  * the slot each early-bound call uses.

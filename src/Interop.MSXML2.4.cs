@@ -313,6 +313,13 @@ namespace MSXML2
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  void remove([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string namespaceURI);
         
+        [global::System.Runtime.InteropServices.DispId(6)]
+        public virtual extern int length { [global::System.Runtime.InteropServices.DispId(6)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [global::System.Runtime.CompilerServices.IndexerName("namespaceURI")]
+        [global::System.Runtime.InteropServices.DispId(0)]
+        public virtual extern string this[[global::System.Runtime.InteropServices.InAttribute()] int index] { [global::System.Runtime.InteropServices.DispId(0)][return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
         /// <summary>
         /// The other collection is passed as a COM interface pointer, and its entries are merged
         /// into this cache.
@@ -356,6 +363,13 @@ namespace MSXML2
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  void remove([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string namespaceURI);
         
+        [global::System.Runtime.InteropServices.DispId(6)]
+        public virtual extern int length { [global::System.Runtime.InteropServices.DispId(6)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [global::System.Runtime.CompilerServices.IndexerName("namespaceURI")]
+        [global::System.Runtime.InteropServices.DispId(0)]
+        public virtual extern string this[[global::System.Runtime.InteropServices.InAttribute()] int index] { [global::System.Runtime.InteropServices.DispId(0)][return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
         [global::System.Runtime.InteropServices.DispId(8)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void addCollection([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMSchemaCollection otherCollection);
@@ -389,6 +403,13 @@ namespace MSXML2
         [global::System.Runtime.InteropServices.DispId(5)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  void remove([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string namespaceURI);
+        
+        [global::System.Runtime.InteropServices.DispId(6)]
+        public virtual extern int length { [global::System.Runtime.InteropServices.DispId(6)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
+        
+        [global::System.Runtime.CompilerServices.IndexerName("namespaceURI")]
+        [global::System.Runtime.InteropServices.DispId(0)]
+        public virtual extern string this[[global::System.Runtime.InteropServices.InAttribute()] int index] { [global::System.Runtime.InteropServices.DispId(0)][return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.BStr)][global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)] get; }
         
         [global::System.Runtime.InteropServices.DispId(8)]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

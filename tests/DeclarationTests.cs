@@ -59,6 +59,10 @@ public class DeclarationTests
                 Assert.True(reference.SequenceEqual(Slots(t).Take(reference.Count)), t.Name + " against " + b.Name);
         }
         Assert.Equal(7, Slots(typeof(ISchemaItem)).Count);
+
+        // The second schema collection repeats the whole table of the first, length and namespaceURI included.
+        var collection = Slots(typeof(IXMLDOMSchemaCollection));
+        Assert.Equal(collection, Slots(typeof(IXMLDOMSchemaCollection2)).Take(collection.Count));
     }
 
     [Fact]
