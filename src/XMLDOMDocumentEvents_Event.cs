@@ -1,6 +1,6 @@
 /*
  * Declares the events of the DOM document's XMLDOMDocumentEvents source interface, so that
- * managed callers subscribe to them with the two delegates of Interop.MSXML2.4.cs.
+ * managed callers subscribe to them with the two delegates of ClassesEventsAndEnums.cs.
  */
 using System.Runtime.InteropServices;
 
