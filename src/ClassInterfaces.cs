@@ -15,7 +15,7 @@ namespace MSXML2
     //     lookup that finds nothing comes back as a VARIANT.
     [ComImport]
     [Guid("C90352F5-643C-4FBC-BB23-E996EB2D51FD")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IVBMXNamespaceManager
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -85,7 +85,7 @@ namespace MSXML2
     //     A list of namespace prefixes, read by index from 0 to length - 1.
     [ComImport]
     [Guid("C90352F4-643C-4FBC-BB23-E996EB2D51FD")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IMXNamespacePrefixes
     {
         [IndexerName("item")]
@@ -100,7 +100,7 @@ namespace MSXML2
     //     their order and with their DispIds, then timeouts, waiting and options.
     [ComImport]
     [Guid("2E9196BF-13BA-4DD4-91CA-6C571F281495")]
-    [TypeLibType((short)4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IServerXMLHTTPRequest : IXMLHTTPRequest
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -142,7 +142,7 @@ namespace MSXML2
     //     The older parser's document; createElement makes an element of one XMLELEM_TYPE.
     [ComImport]
     [Guid("2B8DE2FE-8D2D-11D1-B2FC-00C04FD915A9")]
-    [TypeLibType((short)0x1050)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDocument2
     {
         [MethodImpl(MethodImplOptions.InternalCall)]

@@ -1,12 +1,10 @@
-using System;
-
 namespace MSXML2
 {
     /// <summary>Provides support to send an HTTP request to a server.</summary>
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("AFBA6B42-5692-48EA-8141-DC517DCF0EF1")]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class ServerXMLHTTPClass : IServerXMLHTTPRequest, ServerXMLHTTP
     {
         /// <summary>
@@ -93,11 +91,11 @@ namespace MSXML2
     }
     
     /// <summary>
-    /// TypeLibType 4112 combines dispatchable (4096) with hidden (16). InterfaceType 2 makes this a
-    /// pure dispinterface, so members are matched only by DispId and never by declaration order.
+    /// The interface is dispatchable and hidden. InterfaceIsIDispatch makes it a pure
+    /// dispinterface, so members are matched only by DispId and never by declaration order.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)4112)]
-    [global::System.Runtime.InteropServices.InterfaceType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
+    [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [global::System.Runtime.InteropServices.Guid("3EFAA427-272F-11D2-836F-0000F87A7782")]
     [global::System.Runtime.InteropServices.ComImport()]
     public interface XMLDOMDocumentEvents
@@ -130,10 +128,10 @@ namespace MSXML2
     public delegate void XMLDOMDocumentEvents_onreadystatechangeEventHandler();
     
     /// <summary>An XMLDocument object is the root of a hierarchical tree of XML Document Object Model (DOM) objects. For more information, see <see href="https://msdn.microsoft.com/en-us/library/ms765804">DOM (MSXML)</see>.</summary>
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)18)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate | global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.Guid("CFC399AF-D876-11D0-9C10-00C04FC99C8E")]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XMLDocumentClass : IXMLDocument2, XMLDocument
     {
         /// <summary>
@@ -169,9 +167,9 @@ namespace MSXML2
     
     /// <summary>The XMLHTTP object provides access to HTTP requests as a high-level scripting object. XMLHTTP supports sending an HTTP request to an HTTP server. Its typical use is XML structured data transfer, request and response, over the web through HTTP, but XMLHTTP can also be used to retrieve any type of document from an HTTP server.</summary>
     [global::System.Runtime.InteropServices.Guid("F5078F1E-C551-11D3-89B9-0000F81FE221")]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XMLHTTP26Class : IXMLHTTPRequest, XMLHTTP26
     {
         /// <summary>
@@ -208,10 +206,10 @@ namespace MSXML2
         public virtual extern  void abort();
     }
     
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("F5078F35-C551-11D3-89B9-0000F81FE221")]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XMLHTTP30Class : IXMLHTTPRequest, XMLHTTP30
     {
         /// <summary>
@@ -251,9 +249,9 @@ namespace MSXML2
     
     /// <summary>The XMLHTTP object provides access to HTTP requests as a high-level scripting object. XMLHTTP supports sending an HTTP request to an HTTP server. Its typical use is XML structured data transfer, request and response, over the web through HTTP, but XMLHTTP can also be used to retrieve any type of document from an HTTP server.</summary>
     [global::System.Runtime.InteropServices.Guid("F6D90F16-9C73-11D3-B32E-00C04F990BB4")]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XMLHTTPClass : IXMLHTTPRequest, XMLHTTP
     {
         /// <summary>
@@ -288,8 +286,8 @@ namespace MSXML2
     }
     
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("F5078F1D-C551-11D3-89B9-0000F81FE221")]
     public partial class XMLSchemaCache26Class : IXMLDOMSchemaCollection, XMLSchemaCache26, global::System.Collections.IEnumerable
     {
@@ -329,21 +327,21 @@ namespace MSXML2
         public virtual extern void addCollection([global::System.Runtime.InteropServices.InAttribute()][global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Interface)] IXMLDOMSchemaCollection otherCollection);
         
         /// <summary>
-        /// DispId -4 is the standard COM id for a new enumerator. TypeLibFunc 65 marks the member
-        /// restricted (1) and hidden (64).
+        /// DispId -4 is the standard COM id for a new enumerator. TypeLibFunc marks the member
+        /// restricted and hidden.
         /// </summary>
         [global::System.Runtime.InteropServices.DispId(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFunc((short)65)]
+        [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  global::System.Collections.IEnumerator GetEnumerator();
     }
     
     /// <summary>The XMLSchemaCache class represents cache of schema collection. A cache holds collections of valid namespace-schema pairs that can be referenced by many XML documents. MSXML provides implementations of these interfaces.</summary>
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("F5078F34-C551-11D3-89B9-0000F81FE221")]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XMLSchemaCache30Class : IXMLDOMSchemaCollection, XMLSchemaCache30, global::System.Collections.IEnumerable
     {
         /// <summary>
@@ -379,15 +377,15 @@ namespace MSXML2
         /// IEnumVARIANT-to-IEnumerator custom marshaler. Removing either one breaks foreach.
         /// </summary>
         [global::System.Runtime.InteropServices.DispId(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFunc((short)65)]
+        [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  global::System.Collections.IEnumerator GetEnumerator();
     }
     
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("373984C9-B845-449B-91E7-45AC83036ADE")]
     public partial class XMLSchemaCacheClass : IXMLDOMSchemaCollection, XMLSchemaCache, global::System.Collections.IEnumerable
     {
@@ -420,16 +418,16 @@ namespace MSXML2
         /// cache classes.
         /// </summary>
         [global::System.Runtime.InteropServices.DispId(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFunc((short)65)]
+        [global::System.Runtime.InteropServices.TypeLibFunc(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted | global::System.Runtime.InteropServices.TypeLibFuncFlags.FHidden)]
         [return:global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern  global::System.Collections.IEnumerator GetEnumerator();
     }
     
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.Guid("F5078F21-C551-11D3-89B9-0000F81FE221")]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XSLTemplate26Class : IXSLTemplate, XSLTemplate26
     {
         /// <summary>
@@ -443,9 +441,9 @@ namespace MSXML2
     }
     
     [global::System.Runtime.InteropServices.Guid("F5078F36-C551-11D3-89B9-0000F81FE221")]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XSLTemplate30Class : IXSLTemplate, XSLTemplate30
     {
         /// <summary>
@@ -460,9 +458,9 @@ namespace MSXML2
     
     /// <summary>The XSLTemplate object enables you to compile frequently used XSL stylesheets into their own cache so that you don't have to recompile these stylesheets multiple times.</summary>
     [global::System.Runtime.InteropServices.Guid("2933BF94-7B36-11D2-B20E-00C04F983E60")]
-    [global::System.Runtime.InteropServices.TypeLibType((Int16)2)]
+    [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.ComImport()]
-    [global::System.Runtime.InteropServices.ClassInterface((Int16)0)]
+    [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public partial class XSLTemplateClass : IXSLTemplate, XSLTemplate
     {
         /// <summary>

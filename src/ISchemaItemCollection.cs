@@ -11,7 +11,7 @@ namespace MSXML2
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [ComImport, Guid("50EA08B2-DD1B-4664-9A50-C2F40F4BD79A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("50EA08B2-DD1B-4664-9A50-C2F40F4BD79A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISchemaItemCollection : IEnumerable
     {
         /// <summary>
@@ -32,7 +32,7 @@ namespace MSXML2
         /// DispId -4 is the automation new-enum slot; the custom marshaler wraps the returned COM
         /// enumerator so foreach sees a plain IEnumerator.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc((short) 0x41)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
     }

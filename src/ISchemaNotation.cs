@@ -10,7 +10,7 @@ namespace MSXML2
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [ComImport, TypeLibType((short) 0x10c0), Guid("50EA08BE-DD1B-4664-9A50-C2F40F4BD79A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("50EA08BE-DD1B-4664-9A50-C2F40F4BD79A")]
     public interface ISchemaNotation : ISchemaItem
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace MSXML2
     using System.Runtime.InteropServices;
     using System.Security;
 
-    [ComImport, Guid("50EA08B5-DD1B-4664-9A50-C2F40F4BD79A"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("50EA08B5-DD1B-4664-9A50-C2F40F4BD79A"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISchemaParticle : ISchemaItem
     {
         /// <summary>

@@ -5,10 +5,10 @@ using System.Runtime.InteropServices;
 namespace MSXML2
 {
 	/// <summary>
-	/// TypeLibType 4288 is a flag set copied from the type library; together with the Guid it must
+	/// The TypeLibType flags are copied from the type library; together with the Guid they must
 	/// match the registered interface, or the cast from a COM object fails at runtime.
 	/// </summary>
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("2933BF85-7B36-11D2-B20E-00C04F983E60")]
 	[ComImport]
 	public interface IXMLDOMAttribute : IXMLDOMNode

@@ -9,7 +9,7 @@ namespace MSXML2
     /// <para>All interface members have detailed Help topics. Click on a member name to see the Help topic.</para>
     /// </remarks>
     [System.Runtime.InteropServices.Guid("2933BF84-7B36-11D2-B20E-00C04F983E60")]
-    [System.Runtime.InteropServices.TypeLibType(4288)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FNonExtensible | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.ComImport()]
     public interface IXMLDOMCharacterData : MSXML2.IXMLDOMNode
     {

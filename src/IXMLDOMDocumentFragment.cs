@@ -10,7 +10,7 @@ namespace MSXML2
     /// from IXMLDOMNode, which are redeclared here for that reason. Reordering, removing or
     /// inserting a member shifts every later slot and calls the wrong native method.
     /// </summary>
-    [Guid("3efaa413-272f-11d2-836f-0000f87a7782"), TypeLibType((short)4288), ComImport]
+    [Guid("3efaa413-272f-11d2-836f-0000f87a7782"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), ComImport]
     public interface IXMLDOMDocumentFragment : IXMLDOMNode
     {
         /// <summary>

@@ -10,7 +10,7 @@ namespace MSXML2
     /// this value through QueryInterface.
     /// </summary>
     [Guid("2933BF8B-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType(4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IXMLDOMDocumentType : IXMLDOMNode
     {

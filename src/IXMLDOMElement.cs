@@ -10,7 +10,7 @@ namespace MSXML2
     //     This type is part of Microsoft's Component Object Model (COM).
     [ComImport]
     [Guid("2933BF86-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMElement : IXMLDOMNode
     {
         [DispId(2)]

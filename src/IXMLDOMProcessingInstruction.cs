@@ -17,7 +17,7 @@ namespace MSXML2
     /// the cast fail.
     /// </summary>
     [Guid("2933BF89-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short) 0x10c0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IXMLDOMProcessingInstruction : IXMLDOMNode
     {

@@ -10,7 +10,7 @@ namespace MSXML2
     using System.Runtime.InteropServices;
 
     [Guid("373984C8-B845-449B-91E7-45AC83036ADE")]
-    [TypeLibType((short) 0x10c0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IXMLDOMSchemaCollection : IEnumerable
     {
@@ -37,7 +37,7 @@ namespace MSXML2
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(-4)]
-        [TypeLibFunc((short) 0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();
     }

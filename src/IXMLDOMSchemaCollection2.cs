@@ -13,7 +13,7 @@ namespace MSXML2
     using System.Runtime.InteropServices;
 
     [Guid("50EA08B0-DD1B-4664-9A50-C2F40F4BD79A")]
-    [TypeLibType((short) 0x10c0)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IXMLDOMSchemaCollection2 : IXMLDOMSchemaCollection, IEnumerable
     {
@@ -46,7 +46,7 @@ namespace MSXML2
         [DispId(8)]
         void addCollection([In, MarshalAs(UnmanagedType.Interface)] IXMLDOMSchemaCollection otherCollection);
         [MethodImpl(MethodImplOptions.InternalCall)]
-        [TypeLibFunc((short) 0x41)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)]
         [DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         IEnumerator GetEnumerator();

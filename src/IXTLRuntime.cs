@@ -7,7 +7,7 @@ namespace MSXML2
     /// The flags combine dual, nonextensible and dispatchable (0x40 | 0x80 | 0x1000), so calls may
     /// go through the vtable or through IDispatch by DispId.
     /// </summary>
-    [TypeLibType(((short)(4288)))]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [Guid("3EFAA425-272F-11D2-836F-0000F87A7782")]
     [ComImport()]
     public interface IXTLRuntime : IXMLDOMNode

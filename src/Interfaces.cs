@@ -14,7 +14,7 @@ namespace MSXML2
     //     The DOM document: its document type node and the implementation object.
     [ComImport]
     [Guid("2933BF81-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMDocument : IXMLDOMNode
     {
         [DispId(38)]
@@ -27,7 +27,7 @@ namespace MSXML2
     //     A map of nodes by name (attributes, entities, notations), also read by index.
     [ComImport]
     [Guid("2933BF83-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMNamedNodeMap
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
@@ -45,7 +45,7 @@ namespace MSXML2
     //     A text node; its members come from IXMLDOMCharacterData.
     [ComImport]
     [Guid("2933BF87-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMText : IXMLDOMCharacterData
     {
     }
@@ -54,7 +54,7 @@ namespace MSXML2
     //     A comment node; its members come from IXMLDOMCharacterData.
     [ComImport]
     [Guid("2933BF88-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMComment : IXMLDOMCharacterData
     {
     }
@@ -63,7 +63,7 @@ namespace MSXML2
     //     A CDATA section, a text node whose content is not parsed as markup.
     [ComImport]
     [Guid("2933BF8A-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMCDATASection : IXMLDOMText
     {
     }
@@ -73,7 +73,7 @@ namespace MSXML2
     //     and the reason of the fault.
     [ComImport]
     [Guid("3EFAA426-272F-11D2-836F-0000F87A7782")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLDOMParseError
     {
         [DispId(0)]
@@ -87,7 +87,7 @@ namespace MSXML2
     //     the result goes; both are VARIANTs, and each is put before it is got.
     [ComImport]
     [Guid("2933BF92-7B36-11D2-B20E-00C04F983E60")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXSLProcessor
     {
         [DispId(2)]
@@ -103,7 +103,7 @@ namespace MSXML2
     //     A compiled schema: its target namespace and the collections of its top-level items.
     [ComImport]
     [Guid("50EA08B4-DD1B-4664-9A50-C2F40F4BD79A")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISchema : ISchemaItem
     {
         [DispId(1474)]
@@ -122,7 +122,7 @@ namespace MSXML2
     //     A schema type; name and the other item members come from ISchemaItem.
     [ComImport]
     [Guid("50EA08B8-DD1B-4664-9A50-C2F40F4BD79A")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISchemaType : ISchemaItem
     {
     }
@@ -131,7 +131,7 @@ namespace MSXML2
     //     A complex schema type, the scope of a local element declaration.
     [ComImport]
     [Guid("50EA08B9-DD1B-4664-9A50-C2F40F4BD79A")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface ISchemaComplexType : ISchemaType
     {
     }
@@ -140,7 +140,7 @@ namespace MSXML2
     //     A list of attributes read by index: count, qualified name and value.
     [ComImport]
     [Guid("10DC0586-132B-4CAC-8BB3-DB00AC8B7EE0")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IVBSAXAttributes
     {
         [DispId(1344)]

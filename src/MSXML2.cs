@@ -12,7 +12,7 @@ namespace MSXML2
     using System;
     using System.Runtime.InteropServices;
 
-    [ComImport, Guid("2B8DE2FF-8D2D-11D1-B2FC-00C04FD915A9"), TypeLibType((short) 0x1050)]
+    [ComImport, Guid("2B8DE2FF-8D2D-11D1-B2FC-00C04FD915A9"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLElement2
     {
         [DispId(0x100c9)]
@@ -40,17 +40,17 @@ namespace MSXML2
         IXMLElementCollection attributes { [DispId(0x100d3)] [return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("65725580-9B5D-11D0-9BFE-00C04FC99C8E"), TypeLibType((short) 0x1050)]
+    [ComImport, Guid("65725580-9B5D-11D0-9BFE-00C04FC99C8E"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLElementCollection : System.Collections.IEnumerable
     {
         [DispId(0x10001)]
-        int length { [DispId(0x10001)] get; [param: In] [TypeLibFunc(0x41)] [DispId(0x10001)] set; }
+        int length { [DispId(0x10001)] get; [param: In] [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden)] [DispId(0x10001)] set; }
         /// <summary>
         /// The custom marshaler wraps the COM enumerator as a .NET IEnumerator so foreach works
         /// over the collection; the named CustomMarshalers assembly must be loadable at run time or
         /// enumeration fails.
         /// </summary>
-        [TypeLibFunc(0x41), DispId(-4)]
+        [TypeLibFunc(TypeLibFuncFlags.FRestricted | TypeLibFuncFlags.FHidden), DispId(-4)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new System.Collections.IEnumerator GetEnumerator();
         /// <summary>
@@ -62,7 +62,7 @@ namespace MSXML2
         object item([Optional, In, MarshalAs(UnmanagedType.Struct)] object var1, [Optional, In, MarshalAs(UnmanagedType.Struct)] object var2);
     }
 
-    [ComImport, TypeLibType((short) 0x10), Guid("948C5AD3-C58D-11D0-9C0B-00C04FC99C8E"), InterfaceType((short) 1)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("948C5AD3-C58D-11D0-9C0B-00C04FC99C8E"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IXMLError
     {
         /// <summary>
@@ -72,7 +72,7 @@ namespace MSXML2
         void GetErrorInfo([In, Out] ref _xml_error pErrorReturn);
     }
 
-    [ComImport, Guid("ED8C108D-4349-11D2-91A4-00C04F7969E8"), TypeLibType((short) 0x1040)]
+    [ComImport, Guid("ED8C108D-4349-11D2-91A4-00C04F7969E8"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     public interface IXMLHTTPRequest
     {
         /// <summary>
@@ -99,7 +99,7 @@ namespace MSXML2
         void abort();
     }
 
-    [ComImport, Guid("2933BF93-7B36-11D2-B20E-00C04F983E60"), TypeLibType((short) 0x10c0)]
+    [ComImport, Guid("2933BF93-7B36-11D2-B20E-00C04F983E60"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface IXSLTemplate
     {
         [DispId(3)]

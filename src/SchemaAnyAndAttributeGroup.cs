@@ -15,7 +15,7 @@ namespace MSXML2
     /// by vtable slot. Members must stay in this exact order, because adding, removing or
     /// reordering one would call the wrong native method.
     /// </summary>
-    [ComImport, TypeLibType((short) (TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)), Guid("50EA08BC-DD1B-4664-9A50-C2F40F4BD79A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("50EA08BC-DD1B-4664-9A50-C2F40F4BD79A")]
     public interface ISchemaAny : ISchemaParticle
     {
         /// <summary>
@@ -52,7 +52,7 @@ namespace MSXML2
         _SCHEMAPROCESSCONTENTS processContents { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x5b7)] [return: ComAliasName("MSXML2.SCHEMAPROCESSCONTENTS")] get; }
     }
 
-    [ComImport, TypeLibType((short) (TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)), Guid("50EA08BA-DD1B-4664-9A50-C2F40F4BD79A")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable), Guid("50EA08BA-DD1B-4664-9A50-C2F40F4BD79A")]
     public interface ISchemaAttributeGroup : ISchemaItem
     {
         [DispId(0x5b1)]

@@ -11,7 +11,7 @@ using System.Runtime.InteropServices;
 
 namespace MSXML2
 {
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("50EA08B3-DD1B-4664-9A50-C2F40F4BD79A")]
 	[ComImport]
 	public interface ISchemaItem
@@ -80,7 +80,7 @@ namespace MSXML2
 		bool writeAnnotation([In] [MarshalAs(UnmanagedType.IUnknown)] object annotationSink);
 	}
 
-	[TypeLibType(4288)]
+	[TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
 	[Guid("50EA08B7-DD1B-4664-9A50-C2F40F4BD79A")]
 	[ComImport]
 	public interface ISchemaElement : ISchemaParticle
