@@ -73,8 +73,10 @@ namespace Stubs
         /// entity or notation cannot be created.</summary>
         public IXMLDOMNode createNode(object type, string name, string namespaceURI)
         {
-            int kind = type is string typeName ? Array.IndexOf(TypeStrings, typeName) : HR.Run(() => Convert.ToInt32(type, Invariant));
-            if (kind is not (1 or 2 or 3 or 4 or 5 or 7 or 8 or 11)) throw HR.Fail("cannot create a node of type " + type, HR.E_INVALIDARG);
+            var kind = (DOMNodeType)(type is string typeName ? Array.IndexOf(TypeStrings, typeName) : HR.Run(() => Convert.ToInt32(type, Invariant)));
+            if (kind is not (DOMNodeType.NODE_ELEMENT or DOMNodeType.NODE_ATTRIBUTE or DOMNodeType.NODE_TEXT or DOMNodeType.NODE_CDATA_SECTION
+                or DOMNodeType.NODE_ENTITY_REFERENCE or DOMNodeType.NODE_PROCESSING_INSTRUCTION or DOMNodeType.NODE_COMMENT or DOMNodeType.NODE_DOCUMENT_FRAGMENT))
+                throw HR.Fail("cannot create a node of type " + type, HR.E_INVALIDARG);
             return Wrap(HR.Run(() => Document.CreateNode((XmlNodeType)kind, name, namespaceURI ?? "")));
         }
 
