@@ -3,7 +3,6 @@
  * types, schema item types, the server request's options and the older parser's error record.
  * The values are the type library's; they cross to native code as plain integers.
  */
-using System;
 using System.Runtime.InteropServices;
 
 namespace MSXML2

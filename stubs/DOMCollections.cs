@@ -1,6 +1,5 @@
 // Stand-in for the parser's COM objects (there is no COM here): the node list, the named node map
 // and the implementation object, handing the work to System.Xml's node lists and maps.
-using System;
 using System.Collections;
 using System.Xml;
 using MSXML2;

@@ -1,6 +1,5 @@
 // Stand-in for the parser's COM objects (there is no COM here): the namespace manager, a stack of
 // namespace contexts that hands the work to System.Xml's XmlNamespaceManager.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;

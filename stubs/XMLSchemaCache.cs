@@ -9,7 +9,7 @@ using MSXML2;
 
 namespace Stubs
 {
-    public class XMLSchemaCache : IXMLDOMSchemaCollection2, MSXML2.XMLSchemaCache, MSXML2.XMLSchemaCache26, MSXML2.XMLSchemaCache30
+    public class XMLSchemaCache : IXMLDOMSchemaCollection2, MSXML2.XMLSchemaCache, XMLSchemaCache26, XMLSchemaCache30
     {
         // The schemas in the order they were added: the namespace, what get returns, and the schema element.
         readonly List<(string ns, IXMLDOMNode added, XmlNode schema)> entries = new();

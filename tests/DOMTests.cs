@@ -338,7 +338,7 @@ public class DOMTests
         var attribute = doc.createAttribute("a");
         attribute.set_dataType("i4");
         attribute.nodeTypedValue = "12";
-        Assert.Equal((object)"12", attribute.value);
+        Assert.Equal("12", attribute.value);
         Assert.Equal(12, attribute.nodeTypedValue);
 
         var text = (IXMLDOMText)n.firstChild;

@@ -1,6 +1,5 @@
 // The schema jobs: validation, the schema cache and the schema object model, through the MSXML2
 // interfaces on the stand-in.
-using System;
 using System.IO;
 using System.Linq;
 using MSXML2;
